@@ -14,7 +14,7 @@ namespace softupdate
 {
     public class Form1 : Form
     {
-        private static string ip = "203.0.113.10";
+        private static string ip = Properties.Settings.Default.UpdateHost;
         private static string exe = "云思助手.exe";
         private static string processName = "云思助手";
 
@@ -31,7 +31,7 @@ namespace softupdate
        //获取之前文件升级时间
         private string GetTheLastUpdateTime(string Dir)
         {
-            IPHostEntry hostEntry = Dns.GetHostEntry("www.updates.example");
+            IPHostEntry hostEntry = Dns.GetHostEntry(Properties.Settings.Default.UpdateHost);
             foreach (IPAddress address in hostEntry.AddressList)
             {
                 ip = address.ToString();
@@ -110,7 +110,7 @@ namespace softupdate
             //下载
             string[] ups = ((string)exes).Split(',');
             SetMaximum(3*ups.Length);
-            SFTPHelper sftp = new SFTPHelper(ip, "22", "<sftp-user>", "<sftp-password>");
+            SFTPHelper sftp = new SFTPHelper(ip, "22", Properties.Settings.Default.SftpUser, Properties.Settings.Default.SftpPassword);
             for (int i = 0; i < ups.Length; i++)
             {
                 sftp.Get("/home/updater/ftp/" + ups[i].Substring(0, ups[i].IndexOf("."))+".gz", Application.StartupPath+"\\"+ ups[i].Substring(0, ups[i].IndexOf(".")) + ".gz");

@@ -33,7 +33,6 @@ using BRANELOR.Properties;
 using Newtonsoft.Json;
 using System.Management;
 using ThoughtWorks.QRCode.Codec;
-using Aop.Api.AntMerchantExpand.Request;
 
 namespace BRANELOR
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BRANELOR.Entitys;
-using BRANELOR.BLL;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

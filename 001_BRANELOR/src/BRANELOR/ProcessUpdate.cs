@@ -5,6 +5,7 @@ using System.Collections;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.IO;
+using softupdate;
 
 namespace BRANELOR
 {

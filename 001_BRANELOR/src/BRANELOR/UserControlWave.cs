@@ -66,7 +66,7 @@ namespace BRANELOR
         private Pen topPeakPen;
         private Pen bottomPeakPen;
 
-        private MaxPeakProvider _maxPeakProvider;
+        private MaxPeakProvider _maxPeakProvider = new MaxPeakProvider();
 
         private WaveFormRendererSettings _settings;
         #endregion
@@ -353,12 +353,12 @@ namespace BRANELOR
         }
 
         /// <summary>
-        /// Draws straight onto the window handle, outside OnPaint. Anything drawn here lasts only
-        /// until the next repaint, which is how refresh clears a selection.
+        /// Draws straight onto panel_main's window handle, outside OnPaint. Anything drawn here lasts
+        /// only until the next repaint, which is how refresh clears a selection.
         /// </summary>
         private void drawSelectRect(int startX, int endX)
         {
-            Graphics g = System.Drawing.Graphics.FromHwnd(this.Handle);
+            Graphics g = System.Drawing.Graphics.FromHwnd(this.panel_main.Handle);
 
             drawRect(g, endX-startX, this.Height, startX,endX);   
         }
@@ -628,7 +628,7 @@ namespace BRANELOR
         /// <summary>
         /// panel_top is docked at the top, 29 pixels high, and holds the style label and combo box.
         /// panel_main fills the rest and shows the rendered image as its background. The mouse
-        /// handlers are attached to the control itself.
+        /// handlers are attached to panel_main, which covers the control.
         /// </summary>
         private void InitializeComponent()
         {
@@ -682,9 +682,9 @@ namespace BRANELOR
             this.Controls.Add(this.panel_top);
             this.Name = "UserControlWave";
             this.Size = new System.Drawing.Size(410, 213);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UserControlWave_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.UserControlWave_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.UserControlWave_MouseUp);
+            this.panel_main.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UserControlWave_MouseDown);
+            this.panel_main.MouseMove += new System.Windows.Forms.MouseEventHandler(this.UserControlWave_MouseMove);
+            this.panel_main.MouseUp += new System.Windows.Forms.MouseEventHandler(this.UserControlWave_MouseUp);
             this.panel_top.ResumeLayout(false);
             this.panel_top.PerformLayout();
             this.ResumeLayout(false);

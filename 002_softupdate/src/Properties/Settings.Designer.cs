@@ -12,5 +12,29 @@ namespace softupdate.Properties {
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string UpdateHost {
+            get {
+                return ((string)(this["UpdateHost"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("updater")]
+        public string SftpUser {
+            get {
+                return ((string)(this["SftpUser"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("updater")]
+        public string SftpPassword {
+            get {
+                return ((string)(this["SftpPassword"]));
+            }
+        }
     }
 }

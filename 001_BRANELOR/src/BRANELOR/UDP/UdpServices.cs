@@ -149,6 +149,7 @@ namespace BRANELOR.UDP
             DeviceName = GetSystemInfo.GetUserName();
             memSize = (Convert.ToDouble(GetSystemInfo.GetTotalPhysicalMemory()) / 1073741824.0).ToString("0.00") + "G";
             WindowsVersion = GetSystemInfo.GetSystemName();
+            clientSize = Screen.PrimaryScreen.Bounds.Size;
             thread_send = new System.Threading.Thread(new ThreadStart(SendHandle));
             thread_send.IsBackground = true;
             thread_send.Start();
