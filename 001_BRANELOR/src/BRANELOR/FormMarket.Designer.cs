@@ -281,7 +281,7 @@ namespace BRANELOR
             this.linkLabel_pass.TabIndex = 20;
             this.linkLabel_pass.TabStop = true;
             this.linkLabel_pass.Text = "修改密码";
-            this.linkLabel_pass.Visible = false;
+            this.linkLabel_pass.Visible = true;
             this.linkLabel_pass.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_pass_LinkClicked);
             // 
             // label_userpriv

@@ -181,13 +181,15 @@ namespace BRANELOR
                 qr.QRCodeVersion = 0;
                 qr.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
                 Bitmap bitmap = qr.Encode(qrcode, Encoding.GetEncoding("GB2312"));
-                Graphics gs = panel_pay.CreateGraphics();
+                Bitmap canvas = new Bitmap(panel_pay.Width, panel_pay.Height);
+                Graphics gs = Graphics.FromImage(canvas);
                 gs.DrawImage(bitmap, 0, 0,panel_pay.Width,panel_pay.Height);
                 gs.DrawImage(Resources.alipay,
                     panel_pay.Width / 2 - Resources.alipay.Width / 2,
                     panel_pay.Height / 2 - Resources.alipay.Height / 2,
                     Resources.alipay.Width, Resources.alipay.Height);
                 gs.Dispose();
+                panel_pay.BackgroundImage = canvas;
 
             }
             catch (Exception)
