@@ -334,6 +334,9 @@ namespace BRANELOR
         /// </summary>
         private void CutBody_MouseUp(object sender, MouseEventArgs e)
         {
+            // A double-click closes the form before the second button release arrives, and Mono
+            // still delivers that release: it must not recognise again over the copied image.
+            if (IsDisposed) return;
             try
             {
                 if (e.Button == MouseButtons.Left)
@@ -568,11 +571,12 @@ namespace BRANELOR
                 for (int i = 0; i < tChapterContentReturn.data.Length; i++)
                 {
                     // Each result is followed by a bracketed link: a scheme prefix, then the
-                    // Base64 of notify_pkid in the system default encoding, then abb_no.
+                    // Base64 of notify_pkid in the system default encoding, then a space, which ends
+                    // the link, and abb_no.
                     // richTextBox_result_LinkClicked reverses this encoding when the link is
                     // clicked.
                     richTextBox_result.Text = richTextBox_result.Text + tChapterContentReturn.data[i].content + "\t\t【http://" + Convert.ToBase64String(Encoding.Default.GetBytes(tChapterContentReturn.data[i].notify_pkid))
-                        + tChapterContentReturn.data[i].abb_no + "】\r\n";
+                        + " " + tChapterContentReturn.data[i].abb_no + "】\r\n";
                     richTextBox_result.Text += "\r\n\n";
                     nResetLen = richTextBox_result.Text.Length;
                     // The term to highlight becomes the first result's txt field; with no results

@@ -44,23 +44,21 @@ namespace BRANELOR
         private void button_cut_Click(object sender, EventArgs e)
         {
             Bitmap bmp = CaptureScreen();
-            using (CutBody cut = new CutBody(bmp.Width, bmp.Height))
-            {
-                cut.BackgroundImage = bmp;
-                cut.ShowDialog();
-            }
-            Show();
+            CutBody cut = new CutBody(bmp.Width, bmp.Height);
+            cut.BackgroundImage = bmp;
+            cut.Size = bmp.Size;
+            cut.FormClosed += delegate { Show(); cut.Dispose(); };
+            cut.Show();
         }
 
         private void button_translate_Click(object sender, EventArgs e)
         {
             Bitmap bmp = CaptureScreen();
-            using (Translate translate = new Translate())
-            {
-                translate.BackgroundImage = bmp;
-                translate.ShowDialog();
-            }
-            Show();
+            Translate translate = new Translate();
+            translate.BackgroundImage = bmp;
+            translate.Size = bmp.Size;
+            translate.FormClosed += delegate { Show(); translate.Dispose(); };
+            translate.Show();
         }
 
         private void button_music_Click(object sender, EventArgs e)

@@ -150,6 +150,8 @@ namespace BRANELOR
 
         private void Translate_MouseUp(object sender, MouseEventArgs e)
         {
+            // 双击关闭窗体后 Mono 仍会送来第二次松开鼠标，此时不再识别，以免覆盖剪贴板中的图片
+            if (IsDisposed) return;
             try
             {
                 if(e.Button == MouseButtons.Left)
