@@ -150,7 +150,7 @@ namespace softupdate
 
 
             // 启动
-            Process.Start(Application.StartupPath + "\\" + exe);
+            Process.Start(Path.Combine(Application.StartupPath, exe));
             Application.Exit();
         }
 

@@ -27,7 +27,7 @@ namespace BRANELOR
                 if (list.Count > 0)
                 {
                     string update = string.Join(",", list.ToArray());
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\softupdate.exe", update);
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "softupdate.exe"), update);
                     mt.ReleaseMutex();
                     Application.Exit();
                 }
