@@ -11,7 +11,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -121,7 +120,7 @@ namespace StandInServer
             int q = req.RawUrl.IndexOf('?');
             if (q >= 0)
             {
-                f.Add(HttpUtility.ParseQueryString(req.RawUrl.Substring(q + 1), Encoding.UTF8));
+                f.Add(ParseQuery(req.RawUrl.Substring(q + 1)));
             }
             if (req.HasEntityBody)
             {
@@ -130,7 +129,7 @@ namespace StandInServer
                 {
                     body = r.ReadToEnd();
                 }
-                NameValueCollection form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
+                NameValueCollection form = ParseQuery(body);
                 foreach (string k in form.AllKeys)
                 {
                     if (k != null)
@@ -138,6 +137,27 @@ namespace StandInServer
                         f[k] = form[k];
                     }
                 }
+            }
+            return f;
+        }
+
+        /// <summary>
+        /// Reads UTF-8 form fields (a=1&amp;b=x+y). System.Web's parser is not used: on Mono, loading
+        /// it replaces the configuration of the process that hosts the server (the tests).
+        /// </summary>
+        private static NameValueCollection ParseQuery(string text)
+        {
+            NameValueCollection f = new NameValueCollection();
+            foreach (string pair in text.Split('&'))
+            {
+                if (pair.Length == 0)
+                {
+                    continue;
+                }
+                int eq = pair.IndexOf('=');
+                string key = eq < 0 ? pair : pair.Substring(0, eq);
+                string value = eq < 0 ? "" : pair.Substring(eq + 1);
+                f.Add(Uri.UnescapeDataString(key.Replace('+', ' ')), Uri.UnescapeDataString(value.Replace('+', ' ')));
             }
             return f;
         }
