@@ -162,6 +162,7 @@ namespace Tests
     class Dialogs : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
+        private Exception error;
         private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -199,15 +200,34 @@ namespace Tests
                 else if (handlers.ContainsKey(f.GetType()))
                 {
                     seen.Add(f);
-                    handlers[f.GetType()](f);
+                    Action<Form> handle = handlers[f.GetType()];
+                    // Posted, not run inside the tick: Mono fires no tick while one runs, and the
+                    // handler may open further windows that need answering.
+                    f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            handle(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            error = error ?? ex;
+                            f.Close();
+                        }
+                    });
                 }
             }
         }
 
+        /// <summary>
+        /// Stops answering; a handler's failure is the test's failure.
+        /// </summary>
         public void Dispose()
         {
             timer.Stop();
             timer.Dispose();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
         }
     }
 }
