@@ -123,6 +123,9 @@ namespace Tests
                 FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                 if (f != null)
                     return (T)f.GetValue(o is Type ? null : o);
+                PropertyInfo p = t.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+                if (p != null)
+                    return (T)p.GetValue(o is Type ? null : o);
             }
             throw new MissingFieldException(name);
         }
@@ -145,6 +148,34 @@ namespace Tests
         public static MouseEventArgs Mouse(MouseButtons button, int x, int y, int clicks = 1)
         {
             return new MouseEventArgs(button, clicks, x, y, 0);
+        }
+
+        /// <summary>
+        /// A window showing a line of text on the screen, at a known place.
+        /// </summary>
+        public static Form TextWindow(string text)
+        {
+            Form f = new Form();
+            f.FormBorderStyle = FormBorderStyle.None;
+            f.StartPosition = FormStartPosition.Manual;
+            f.Location = new System.Drawing.Point(100, 450);
+            f.Size = new System.Drawing.Size(560, 90);
+            f.BackColor = System.Drawing.Color.White;
+            f.Controls.Add(new Label { Text = text, AutoSize = true, Location = new System.Drawing.Point(10, 15), ForeColor = System.Drawing.Color.Black, Font = new System.Drawing.Font("WenQuanYi Zen Hei", 32F) });
+            f.Show();
+            Pump(500);
+            return f;
+        }
+
+        /// <summary>
+        /// A left-button drag over a rectangle, through the form's own mouse handlers.
+        /// </summary>
+        public static void Drag(Form form, string prefix, System.Drawing.Rectangle r)
+        {
+            Call(form, prefix + "MouseDown", form, Mouse(MouseButtons.Left, r.Left, r.Top));
+            Call(form, prefix + "MouseMove", form, Mouse(MouseButtons.Left, (r.Left + r.Right) / 2, (r.Top + r.Bottom) / 2));
+            Call(form, prefix + "MouseMove", form, Mouse(MouseButtons.Left, r.Right, r.Bottom));
+            Call(form, prefix + "MouseUp", form, Mouse(MouseButtons.Left, r.Right, r.Bottom));
         }
 
         public static T Open<T>() where T : Form
