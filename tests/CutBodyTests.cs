@@ -107,6 +107,8 @@ namespace Tests
                     Ui.Drag(cut, "CutBody_", new Rectangle(50, 60, 120, 40));
                     Clipboard.Clear();
                     Ui.Call(cut, "CutBody_DoubleClick", null, Ui.Mouse(MouseButtons.Left, 100, 80, 2));
+                    // the double-click's second release still reaches the closed form
+                    Ui.Call(cut, "CutBody_MouseUp", null, Ui.Mouse(MouseButtons.Left, 100, 80));
                     Assert.True(Clipboard.ContainsImage());
                     Assert.False(cut.Visible);
                 }
