@@ -1,6 +1,6 @@
-// Shared by the stand-ins for NAudio's capture devices (WasapiLoopbackCapture, WaveInEvent):
-// a background thread that, in real time, produces 100 ms buffers of 16-bit PCM holding a
-// sine tone whose amplitude slowly rises and falls.
+// Base of the stand-ins for NAudio's capture devices (WasapiLoopbackCapture, WaveInEvent):
+// IWaveIn over a background thread that, in real time, produces 100 ms buffers of 16-bit PCM
+// holding a sine tone whose amplitude slowly rises and falls, raised through DataAvailable.
 using System;
 using System.Diagnostics;
 using System.Threading;
@@ -8,52 +8,69 @@ using NAudio.Wave;
 
 namespace Stubs
 {
-    internal sealed class SimulatedInput
+    public abstract class SimulatedInput : IWaveIn
     {
         private readonly double frequency;
-        private readonly Action<byte[], int> deliver;
         private Thread thread;
         private volatile bool running;
 
         private WaveFormat format;
 
-        public SimulatedInput(double frequency, Action<byte[], int> deliver)
+        protected SimulatedInput(WaveFormat waveFormat, double frequency)
         {
+            WaveFormat = waveFormat;
             this.frequency = frequency;
-            this.deliver = deliver;
         }
 
+        public event EventHandler<WaveInEventArgs> DataAvailable;
+
+        public event EventHandler<StoppedEventArgs> RecordingStopped;
+
+        public WaveFormat WaveFormat { get; set; }
+
         /// <summary>
-        /// Starts producing buffers of the given 16-bit PCM format.
+        /// Starts producing buffers of the 16-bit PCM WaveFormat.
         /// </summary>
-        public void Start(WaveFormat format)
+        public void StartRecording()
         {
             if (running)
             {
                 return;
             }
-            this.format = format;
+            format = WaveFormat;
             running = true;
             thread = new Thread(Run) { IsBackground = true, Name = "Simulated audio input" };
             thread.Start();
         }
 
         /// <summary>
-        /// Stops the thread; returns true when it was running. A thread held up inside a
+        /// Stops the thread and raises RecordingStopped once. A thread held up inside a
         /// DataAvailable handler is waited for at most 500 ms and then delivers nothing more.
         /// </summary>
-        public bool Stop()
+        public void StopRecording()
         {
             if (!running)
             {
-                return false;
+                return;
             }
             running = false;
             if (thread != Thread.CurrentThread)
             {
                 thread.Join(500);
             }
-            return true;
+            RecordingStopped?.Invoke(this, new StoppedEventArgs());
+        }
+
+        public void Dispose()
+        {
+            StopRecording();
+        }
+
+        /// <summary>
+        /// Called with each buffer before DataAvailable.
+        /// </summary>
+        protected virtual void OnBuffer(byte[] buffer, int bytes)
+        {
         }
 
         private void Run()
@@ -84,7 +101,8 @@ namespace Stubs
                 }
                 if (running)
                 {
-                    deliver(buffer, buffer.Length);
+                    OnBuffer(buffer, buffer.Length);
+                    DataAvailable?.Invoke(this, new WaveInEventArgs(buffer, buffer.Length));
                 }
             }
         }
@@ -92,7 +110,7 @@ namespace Stubs
         /// <summary>
         /// Absolute peak (0..1) of a 16-bit little-endian buffer.
         /// </summary>
-        public static float Peak(byte[] buffer, int bytes)
+        protected static float Peak(byte[] buffer, int bytes)
         {
             int max = 0;
             for (int i = 0; i + 1 < bytes; i += 2)

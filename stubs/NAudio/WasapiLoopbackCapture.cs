@@ -1,48 +1,24 @@
 // Stand-in for NAudio.Wasapi's WasapiLoopbackCapture (recording what the sound card plays): with
 // no sound card it delivers a generated tone in real time (44.1 kHz, 16-bit, stereo) and keeps
 // its device's peak meter up to date.
-using System;
 using NAudio.CoreAudioApi;
 using Stubs;
 
 namespace NAudio.Wave
 {
-    public class WasapiLoopbackCapture : IWaveIn
+    public class WasapiLoopbackCapture : SimulatedInput
     {
-        private readonly SimulatedInput input;
+        private readonly MMDevice device;
 
         public WasapiLoopbackCapture(MMDevice device)
+            : base(new WaveFormat(44100, 16, 2), 440)
         {
-            WaveFormat = new WaveFormat(44100, 16, 2);
-            input = new SimulatedInput(440, (buffer, bytes) =>
-            {
-                device.AudioMeterInformation.Update(SimulatedInput.Peak(buffer, bytes));
-                DataAvailable?.Invoke(this, new WaveInEventArgs(buffer, bytes));
-            });
+            this.device = device;
         }
 
-        public event EventHandler<WaveInEventArgs> DataAvailable;
-
-        public event EventHandler<StoppedEventArgs> RecordingStopped;
-
-        public WaveFormat WaveFormat { get; set; }
-
-        public void StartRecording()
+        protected override void OnBuffer(byte[] buffer, int bytes)
         {
-            input.Start(WaveFormat);
-        }
-
-        public void StopRecording()
-        {
-            if (input.Stop())
-            {
-                RecordingStopped?.Invoke(this, new StoppedEventArgs());
-            }
-        }
-
-        public void Dispose()
-        {
-            StopRecording();
+            device.AudioMeterInformation.Update(Peak(buffer, bytes));
         }
     }
 }

@@ -16,26 +16,11 @@ namespace WaveFormRendererLib
     /// <summary>
     /// Highest and lowest sample of each block.
     /// </summary>
-    public class MaxPeakProvider : IPeakProvider
+    public class MaxPeakProvider : SamplingPeakProvider
     {
-        private readonly SampleBlocks blocks = new SampleBlocks();
-
-        public void Init(ISampleProvider reader, int samplesPerPixel)
+        public MaxPeakProvider()
+            : base(1)
         {
-            blocks.Init(reader, samplesPerPixel);
-        }
-
-        public PeakInfo GetNextPeak()
-        {
-            int read = blocks.Next();
-            float max = 0;
-            float min = 0;
-            for (int i = 0; i < read; i++)
-            {
-                max = Math.Max(max, blocks.Buffer[i]);
-                min = Math.Min(min, blocks.Buffer[i]);
-            }
-            return new PeakInfo(min, max);
         }
     }
 
