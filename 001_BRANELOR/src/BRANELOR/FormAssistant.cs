@@ -41,24 +41,26 @@ namespace BRANELOR
             return bmp;
         }
 
+        /// <summary>
+        /// 在截取的整个屏幕上显示窗体，窗体关闭后主窗口重新显示
+        /// </summary>
+        private void ShowOverScreen(Form form, Bitmap screen)
+        {
+            form.BackgroundImage = screen;
+            form.Size = screen.Size;
+            form.FormClosed += delegate { Show(); form.Dispose(); };
+            form.Show();
+        }
+
         private void button_cut_Click(object sender, EventArgs e)
         {
             Bitmap bmp = CaptureScreen();
-            CutBody cut = new CutBody(bmp.Width, bmp.Height);
-            cut.BackgroundImage = bmp;
-            cut.Size = bmp.Size;
-            cut.FormClosed += delegate { Show(); cut.Dispose(); };
-            cut.Show();
+            ShowOverScreen(new CutBody(bmp.Width, bmp.Height), bmp);
         }
 
         private void button_translate_Click(object sender, EventArgs e)
         {
-            Bitmap bmp = CaptureScreen();
-            Translate translate = new Translate();
-            translate.BackgroundImage = bmp;
-            translate.Size = bmp.Size;
-            translate.FormClosed += delegate { Show(); translate.Dispose(); };
-            translate.Show();
+            ShowOverScreen(new Translate(), CaptureScreen());
         }
 
         private void button_music_Click(object sender, EventArgs e)
