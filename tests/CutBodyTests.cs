@@ -38,8 +38,10 @@ namespace Tests
                     Assert.Contains("国发〔2020〕1号", result.Text);
                     Assert.DoesNotContain("题库", result.Text);
 
-                    Ui.Call(cut, "M_Db_Click", null, EventArgs.Empty);
-                    Ui.Get<ToolStripComboBox>(cut, "M_Db").SelectedIndex = 1;
+                    // Mono raises no Click for the box, only DropDown
+                    ToolStripComboBox db = Ui.Get<ToolStripComboBox>(cut, "M_Db");
+                    Ui.Call(db, "OnDropDown", EventArgs.Empty);
+                    db.SelectedIndex = 1;
                     Assert.Contains("题库〔2021〕1号", result.Text);
                     Assert.DoesNotContain("国发", result.Text);
 
@@ -92,10 +94,15 @@ namespace Tests
                     Assert.Equal(new Rectangle(130, 120, 270, 100), Ui.Get<Rectangle>(rect, "Rect"));
                     Ui.Call(cut, "CutBody_MouseUp", null, Ui.Mouse(MouseButtons.Left, 400, 170));
 
+                    // the right button acts on its release
                     Ui.Call(cut, "CutBody_MouseDown", null, Ui.Mouse(MouseButtons.Right, 10, 10));
+                    Assert.NotEqual(Rectangle.Empty, Ui.Get<Rectangle>(rect, "Rect"));
+                    Ui.Call(cut, "CutBody_MouseUp", null, Ui.Mouse(MouseButtons.Right, 10, 10));
                     Assert.Equal(Rectangle.Empty, Ui.Get<Rectangle>(rect, "Rect"));
                     Assert.True(cut.Visible);
                     Ui.Call(cut, "CutBody_MouseDown", null, Ui.Mouse(MouseButtons.Right, 10, 10));
+                    Assert.True(cut.Visible);
+                    Ui.Call(cut, "CutBody_MouseUp", null, Ui.Mouse(MouseButtons.Right, 10, 10));
                     Assert.False(cut.Visible);
                 }
 

@@ -19,6 +19,7 @@ namespace Tests
                 {
                     Ui.Get<Button>(main, "button_translate").PerformClick();
                     Translate translate = Ui.Open<Translate>();
+                    Assert.Equal(Point.Empty, translate.Location);
                     Rectangle r = text.Bounds;
                     r.Inflate(-4, -4);
                     Ui.Drag(translate, "Translate_", r);

@@ -232,9 +232,7 @@ namespace BRANELOR
 
         /// <summary>
         /// A left press either anchors a new rectangle or, once one exists, records where a move
-        /// begins. A right press closes the form when nothing is drawn; otherwise it erases the
-        /// rectangle by repainting the frozen image and returns to drawing mode. Any exception
-        /// closes the form.
+        /// begins. Any exception closes the form.
         /// </summary>
         private void CutBody_MouseDown(object sender, MouseEventArgs e)
         {
@@ -254,21 +252,6 @@ namespace BRANELOR
                     {
                         moveModeDownPoint = new Point(e.X, e.Y);
                     }
-                }
-                if (e.Button == MouseButtons.Right)
-                {
-                    if (!RectReady)//如果没有画出矩形,单击右键关闭窗口
-                    {
-                        this.Close();
-                        return;
-                    }
-                    // Repainting the whole base image wipes the rectangle outline from the screen
-                    // before the rectangle's state is reset.
-                    MainPainter.DrawImage(baseImage, 0, 0, this.Width, this.Height);
-                    myRectangle.Initialize(0, 0, 0, 0);
-                    myRectangle.setAllModeFalse();
-                    this.Cursor = myRectangle.MyCursor;
-                    RectReady = false;
                 }
             }
             catch (System.Exception)
@@ -330,7 +313,9 @@ namespace BRANELOR
         /// <summary>
         /// Releasing the left button fixes the rectangle, shows the results panel and starts
         /// recognition. Setting richTextBox_cut.Text fires its TextChanged handler, which may query
-        /// the server before the clipboard is set.
+        /// the server before the clipboard is set. Releasing the right button closes the form when
+        /// nothing is drawn; otherwise it erases the rectangle by repainting the frozen image and
+        /// returns to drawing mode.
         /// </summary>
         private void CutBody_MouseUp(object sender, MouseEventArgs e)
         {
@@ -374,6 +359,21 @@ namespace BRANELOR
 
                     myRectangle.Draw(this.BackColor);//显示边框
 
+                }
+                if (e.Button == MouseButtons.Right)
+                {
+                    if (!RectReady)//如果没有画出矩形,单击右键关闭窗口
+                    {
+                        this.Close();
+                        return;
+                    }
+                    // Repainting the whole base image wipes the rectangle outline from the screen
+                    // before the rectangle's state is reset.
+                    MainPainter.DrawImage(baseImage, 0, 0, this.Width, this.Height);
+                    myRectangle.Initialize(0, 0, 0, 0);
+                    myRectangle.setAllModeFalse();
+                    this.Cursor = myRectangle.MyCursor;
+                    RectReady = false;
                 }
             }
             catch (System.Exception)
@@ -1126,6 +1126,7 @@ namespace BRANELOR
             this.M_Db.Text = "只看题库";
             this.M_Db.SelectedIndexChanged += new System.EventHandler(this.M_Db_SelectedIndexChanged);
             this.M_Db.Click += new System.EventHandler(this.M_Db_Click);
+            this.M_Db.DropDown += new System.EventHandler(this.M_Db_Click);
             // 
             // CutBody
             // 

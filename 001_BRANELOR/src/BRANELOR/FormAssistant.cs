@@ -47,6 +47,8 @@ namespace BRANELOR
         private void ShowOverScreen(Form form, Bitmap screen)
         {
             form.BackgroundImage = screen;
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = Point.Empty;
             form.Size = screen.Size;
             form.FormClosed += delegate { Show(); form.Dispose(); };
             form.Show();

@@ -86,20 +86,6 @@ namespace BRANELOR
                         moveModeDownPoint = new Point(e.X, e.Y);
                     }
                 }
-                if (e.Button == MouseButtons.Right)
-                {
-                    if (!RectReady)
-                    {
-                        Close();
-                        return;
-                    }
-                    MainPainter.DrawImage(baseImage, 0, 0, Width, Height);
-                    myRectangle.Initialize(0, 0, 0, 0);
-                    myRectangle.setAllModeFalse();
-
-                    Cursor = myRectangle.MyCursor;
-                    RectReady = false;
-                }
             }
             catch (Exception ex)
             {
@@ -180,6 +166,20 @@ namespace BRANELOR
 
                     //设置选择区域线条的颜色为背景色，即不可见，从而只显示翻译信息
                     myRectangle.Draw(BackColor);
+                }
+                if (e.Button == MouseButtons.Right)
+                {
+                    if (!RectReady)
+                    {
+                        Close();
+                        return;
+                    }
+                    MainPainter.DrawImage(baseImage, 0, 0, Width, Height);
+                    myRectangle.Initialize(0, 0, 0, 0);
+                    myRectangle.setAllModeFalse();
+
+                    Cursor = myRectangle.MyCursor;
+                    RectReady = false;
                 }
             }
             catch (Exception ex)
