@@ -81,6 +81,12 @@ namespace Tests
                     Assert.True(Ui.WaitFor(() => progress.Value > 0));
                     Assert.True(Ui.WaitFor(() => progress.Value == 0 && Ui.Get<ToolStripButton>(snap, "toolStripButton_startrec").Enabled));
 
+                    File.Delete(loopback);
+                    list.SelectedItem = loopback;
+                    Click(snap, "toolStripButton_play");
+                    Assert.Equal("所选文件不存在", d.Last);
+                    list.SelectedItem = mic;
+
                     Click(snap, "toolStripButton_exchange");
                     string mp3 = Path.ChangeExtension(mic, ".mp3");
                     Assert.Equal(mp3, list.Items[0]);

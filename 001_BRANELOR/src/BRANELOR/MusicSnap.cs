@@ -1048,6 +1048,7 @@ namespace BRANELOR
         {
             _cts?.Cancel();
             _cts?.Dispose();
+            _cts = null;
             _reader?.Dispose();
             DisposeDevice();
         }
