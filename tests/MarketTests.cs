@@ -128,6 +128,27 @@ namespace Tests
                     Assert.Contains("更改密码成功", d.Last);
                     Assert.True(form.IsDisposed || !form.Visible);
                 }
+                // the account's sign-in takes the new password only; then it is changed back
+                using (Dialogs d = new Dialogs())
+                using (Login login = new Login())
+                {
+                    login.Show();
+                    Ui.Get<TextBox>(login, "textBox_acct").Text = "demo@mail.example";
+                    Ui.Get<TextBox>(login, "textBox_pass").Text = "000000";
+                    Ui.Get<Button>(login, "button_login").PerformClick();
+                    Assert.Equal("邮箱或密码错误", d.Last);
+                    Ui.Get<TextBox>(login, "textBox_pass").Text = "654321";
+                    Ui.Get<Button>(login, "button_login").PerformClick();
+                    Assert.Equal(DialogResult.OK, login.DialogResult);
+                    using (PassWord back = new PassWord())
+                    {
+                        back.Show();
+                        Ui.Get<TextBox>(back, "textBox_old").Text = "654321";
+                        Ui.Get<TextBox>(back, "textBox_new").Text = "000000";
+                        Ui.Get<Button>(back, "button_ok").PerformClick();
+                        Assert.Contains("更改密码成功", d.Last);
+                    }
+                }
             });
         }
     }

@@ -18,7 +18,6 @@ namespace StandInServer
         private readonly Random random = new Random();
 
         private JObject machineCfg;
-        private string initialPassword;
         private JObject catalogue;
         private JArray markets;
         private List<JObject> accounts;
@@ -145,7 +144,6 @@ namespace StandInServer
         {
             JObject data = JObject.Parse(File.ReadAllText(DataFile, Encoding.UTF8));
             machineCfg = (JObject)data["machine"] ?? new JObject();
-            initialPassword = (string)data["initialPassword"] ?? "";
             catalogue = (JObject)data["catalogue"] ?? new JObject();
             markets = (JArray)data["markets"] ?? new JArray();
             accounts = Rows(data["accounts"]);

@@ -177,7 +177,7 @@ namespace StandInServer
                     case "addMyPayNo": return PayNo(f);
                     case "addMyPayData": return PayData(f);
                     case "queryMemberOldPass":
-                        return GetPass(Str(a, "pkid")) == Str(a, "pass") ? Pub(1, "原密码正确") : Pub(0, WrongPass);
+                        return GetPass(AccountPkid(Str(a, "pkid"))) == Str(a, "pass") ? Pub(1, "原密码正确") : Pub(0, WrongPass);
                     case "addChangePass": return ChangePass(Str(a, "pkid"), Str(a, "pass"), Str(a, "acct"));
                     case "queryContent": return QueryContent(f);
                     case "queryNotifyDoc": return Rows(1, docs.Where(d => Str(d, "pkid") == Str(a, "pkid")));
@@ -252,14 +252,28 @@ namespace StandInServer
             return Pub(1, "支付记录已保存");
         }
 
+        /// <summary>
+        /// The account a password call names: an account's own pkid, or a registered machine's
+        /// mch_no for the account its acct_id names; null for any other id.
+        /// </summary>
+        private string AccountPkid(string id)
+        {
+            JObject machine;
+            JObject m = accounts.FirstOrDefault(x => Str(x, "pkid") == id)
+                ?? (machines.TryGetValue(id, out machine) ? accounts.FirstOrDefault(x => Str(x, "acct") == Str(machine, "acct_id")) : null);
+            return m == null ? null : Str(m, "pkid");
+        }
+
+        /// <summary>The account's password, or null for no account (which no sent password equals).</summary>
         private string GetPass(string pkid)
         {
             string pass;
-            return passwords.TryGetValue(pkid, out pass) ? pass : initialPassword;
+            return pkid != null && passwords.TryGetValue(pkid, out pass) ? pass : null;
         }
 
-        private string ChangePass(string pkid, string oldPass, string newPass)
+        private string ChangePass(string id, string oldPass, string newPass)
         {
+            string pkid = AccountPkid(id);
             if (GetPass(pkid) != oldPass)
             {
                 return Pub(0, WrongPass);
