@@ -25,11 +25,6 @@ namespace Aop.Api
         public bool IsError { get; set; }
 
         public string Msg { get; set; }
-
-        /// <summary>
-        /// The answer as JSON text.
-        /// </summary>
-        public string Body { get; set; }
     }
 
     public class DefaultAopClient : IAopClient
@@ -48,7 +43,7 @@ namespace Aop.Api
             var query = request as AlipayTradeQueryRequest;
             if (query != null)
             {
-                return (T)(AopResponse)Query(query.BizContent);
+                return (T)(AopResponse)Query();
             }
             throw new NotSupportedException("The payment stand-in does not handle " + request.GetType().Name);
         }
@@ -58,39 +53,22 @@ namespace Aop.Api
             JObject biz = Parse(bizContent);
             string tradeNo = (string)biz["out_trade_no"];
             var response = new AlipayTradePrecreateResponse();
-            var body = new JObject();
             if (string.IsNullOrEmpty(tradeNo))
             {
                 response.IsError = true;
                 response.Msg = "Business Failed: out_trade_no is missing";
-                body["code"] = "40004";
-                body["msg"] = response.Msg;
             }
             else
             {
                 response.Msg = "Success";
                 response.QrCode = "https://qr.payment.invalid/" + tradeNo + "?amount=" + (string)biz["total_amount"];
-                body["code"] = "10000";
-                body["msg"] = response.Msg;
-                body["out_trade_no"] = tradeNo;
-                body["qr_code"] = response.QrCode;
             }
-            response.Body = new JObject { ["alipay_trade_precreate_response"] = body }.ToString();
             return response;
         }
 
-        private static AlipayTradeQueryResponse Query(string bizContent)
+        private static AlipayTradeQueryResponse Query()
         {
-            var response = new AlipayTradeQueryResponse { Msg = "Success", TradeStatus = "WAIT_BUYER_PAY" };
-            var body = new JObject
-            {
-                ["code"] = "10000",
-                ["msg"] = response.Msg,
-                ["out_trade_no"] = (string)Parse(bizContent)["out_trade_no"],
-                ["trade_status"] = response.TradeStatus
-            };
-            response.Body = new JObject { ["alipay_trade_query_response"] = body }.ToString();
-            return response;
+            return new AlipayTradeQueryResponse { Msg = "Success", TradeStatus = "WAIT_BUYER_PAY" };
         }
 
         /// <summary>

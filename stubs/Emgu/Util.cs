@@ -9,10 +9,6 @@ namespace Emgu.CV.Util
     {
         private readonly List<Point> points = new List<Point>();
 
-        public VectorOfPoint()
-        {
-        }
-
         public VectorOfPoint(Point[] values)
         {
             points.AddRange(values);

@@ -6,8 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using System.Security.Cryptography;
-using System.Text;
 
 namespace System.Management
 {
@@ -34,9 +32,7 @@ namespace System.Management
                 case "Win32_BaseBoard":
                     items.Add(new Dictionary<string, object>
                     {
-                        ["SerialNumber"] = ReadFirst("/etc/machine-id", "/var/lib/dbus/machine-id"),
-                        ["Manufacturer"] = ReadFirst("/sys/class/dmi/id/board_vendor"),
-                        ["Product"] = ReadFirst("/sys/class/dmi/id/board_name")
+                        ["SerialNumber"] = ReadFirst("/etc/machine-id", "/var/lib/dbus/machine-id")
                     });
                     break;
                 case "Win32_OperatingSystem":
@@ -44,20 +40,15 @@ namespace System.Management
                     {
                         ["Caption"] = OsPrettyName(),
                         ["Version"] = Environment.OSVersion.Version.ToString(),
-                        ["OSArchitecture"] = Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit",
-                        ["TotalVisibleMemorySize"] = MemTotalKb()
+                        ["OSArchitecture"] = Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit"
                     });
                     break;
                 case "Win32_ComputerSystem":
                     items.Add(new Dictionary<string, object>
                     {
-                        ["Name"] = Environment.MachineName,
                         ["UserName"] = Environment.UserName,
                         ["TotalPhysicalMemory"] = MemTotalKb() * 1024
                     });
-                    break;
-                case "Win32_Processor":
-                    items.Add(Processor());
                     break;
             }
             return new ManagementObjectCollection(items.Select(p => new ManagementObject(p)).ToList());
@@ -84,41 +75,9 @@ namespace System.Management
                 {
                     ["IPEnabled"] = nic.OperationalStatus == OperationalStatus.Up && hasIPv4,
                     ["ServiceName"] = nic.Name,
-                    ["IPAddress"] = addresses.Select(a => a.ToString()).ToArray(),
-                    ["Description"] = nic.Description,
-                    ["MACAddress"] = string.Join(":", nic.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2")))
+                    ["IPAddress"] = addresses.Select(a => a.ToString()).ToArray()
                 };
             }
-        }
-
-        private static Dictionary<string, object> Processor()
-        {
-            // The first processor's block of /proc/cpuinfo.
-            var cpu = new Dictionary<string, string>();
-            foreach (string line in File.ReadAllLines("/proc/cpuinfo"))
-            {
-                if (line.Trim().Length == 0 && cpu.Count > 0)
-                {
-                    break;
-                }
-                int colon = line.IndexOf(':');
-                if (colon > 0)
-                {
-                    cpu[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
-                }
-            }
-            string identity = string.Join("|", new[] { "vendor_id", "cpu family", "model", "stepping", "model name", "flags" }
-                .Select(k => cpu.ContainsKey(k) ? cpu[k] : ""));
-            byte[] hash;
-            using (SHA1 sha = SHA1.Create())
-            {
-                hash = sha.ComputeHash(Encoding.UTF8.GetBytes(identity));
-            }
-            return new Dictionary<string, object>
-            {
-                ["ProcessorId"] = string.Concat(hash.Take(8).Select(b => b.ToString("X2"))),
-                ["Name"] = cpu.ContainsKey("model name") ? cpu["model name"] : ""
-            };
         }
 
         /// <summary>

@@ -14,11 +14,6 @@ namespace System.Management
             this.items = items;
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public IEnumerator<ManagementObject> GetEnumerator()
         {
             return items.GetEnumerator();

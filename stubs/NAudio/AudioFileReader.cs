@@ -1,6 +1,6 @@
 // Stand-in for NAudio's AudioFileReader (which decodes through Windows codecs): reads .wav with
 // NAudio.Core's WaveFileReader and .mp3 with NLayer, as 32-bit IEEE float samples at the file's
-// own rate and channels, with a volume applied.
+// own rate and channels.
 using System;
 using System.IO;
 using NLayer;
@@ -28,13 +28,7 @@ namespace NAudio.Wave
                 wavSamples = wavReader.ToSampleProvider();
                 waveFormat = WaveFormat.CreateIeeeFloatWaveFormat(wavReader.WaveFormat.SampleRate, wavReader.WaveFormat.Channels);
             }
-            Volume = 1;
         }
-
-        /// <summary>
-        /// Factor applied to every sample read (1 = unchanged).
-        /// </summary>
-        public float Volume { get; set; }
 
         public override WaveFormat WaveFormat
         {
@@ -91,20 +85,10 @@ namespace NAudio.Wave
 
         public int Read(float[] buffer, int offset, int count)
         {
-            int read;
             lock (sync)
             {
-                read = mpegFile != null ? mpegFile.ReadSamples(buffer, offset, count) : wavSamples.Read(buffer, offset, count);
+                return mpegFile != null ? mpegFile.ReadSamples(buffer, offset, count) : wavSamples.Read(buffer, offset, count);
             }
-            float volume = Volume;
-            if (volume != 1f)
-            {
-                for (int i = offset; i < offset + read; i++)
-                {
-                    buffer[i] *= volume;
-                }
-            }
-            return read;
         }
 
         public override int Read(byte[] buffer, int offset, int count)

@@ -5,16 +5,12 @@ namespace NAudio.CoreAudioApi
 {
     public enum DataFlow
     {
-        Render,
-        Capture,
-        All
+        Render
     }
 
     public enum Role
     {
-        Console,
-        Multimedia,
-        Communications
+        Multimedia
     }
 
     public class MMDeviceEnumerator

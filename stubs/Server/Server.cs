@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 
 namespace StandInServer
 {
-    public partial class Server : IDisposable
+    public partial class Server
     {
         private readonly object stateLock = new object();
         private readonly object logLock = new object();
@@ -84,11 +84,6 @@ namespace StandInServer
             StopHttp();
             StopUdp();
             Write("STOP");
-        }
-
-        public void Dispose()
-        {
-            Stop();
         }
 
         public List<string> LogSnapshot()

@@ -19,7 +19,6 @@ namespace StandInServer
         public string SeqCode { get; set; }
         public byte CmdId { get; set; }
         public string Data { get; set; }
-        public DateTime Time { get; set; }
         public IPEndPoint Remote { get; set; }
 
         public override string ToString()
@@ -119,7 +118,6 @@ namespace StandInServer
                 SeqCode = Gbk.GetString(b, 34, 3).TrimEnd('\0'),
                 CmdId = b[37],
                 Data = Gbk.GetString(b, 40, len).TrimEnd('\0'),
-                Time = DateTime.Now,
                 Remote = remote
             };
             lock (Received)

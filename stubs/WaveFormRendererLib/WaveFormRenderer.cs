@@ -66,16 +66,9 @@ namespace WaveFormRendererLib
             var bitmap = new Bitmap(settings.Width, settings.TopHeight + settings.BottomHeight);
             using (Graphics g = Graphics.FromImage(bitmap))
             {
-                if (settings.BackgroundImage != null)
+                using (Brush brush = settings.BackgroundBrush)
                 {
-                    g.DrawImage(settings.BackgroundImage, 0, 0, bitmap.Width, bitmap.Height);
-                }
-                else
-                {
-                    using (Brush brush = settings.BackgroundBrush)
-                    {
-                        g.FillRectangle(brush, 0, 0, bitmap.Width, bitmap.Height);
-                    }
+                    g.FillRectangle(brush, 0, 0, bitmap.Width, bitmap.Height);
                 }
                 Pen topPeakPen = settings.TopPeakPen;
                 Pen topSpacerPen = settings.TopSpacerPen;

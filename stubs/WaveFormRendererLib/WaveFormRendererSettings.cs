@@ -45,11 +45,6 @@ namespace WaveFormRendererLib
 
         public Color BackgroundColor { get; set; }
 
-        /// <summary>
-        /// Drawn stretched behind the waveform instead of BackgroundColor when set.
-        /// </summary>
-        public Image BackgroundImage { get; set; }
-
         public Brush BackgroundBrush
         {
             get { return new SolidBrush(BackgroundColor); }

@@ -11,15 +11,12 @@ namespace BRANELOR
     {
         public enum enumMessageIcon
         {
-            Information,
-            Warning,
-            Error
+            Information
         }
 
         public enum enumMessageButton
         {
-            OK,
-            OKCancel
+            OK
         }
 
         public FormShowMessage()
@@ -36,19 +33,7 @@ namespace BRANELOR
             {
                 form.Text = caption;
                 form.label_text.Text = text;
-                switch (icon)
-                {
-                    case enumMessageIcon.Information:
-                        form.pictureBox_icon.Image = SystemIcons.Information.ToBitmap();
-                        break;
-                    case enumMessageIcon.Warning:
-                        form.pictureBox_icon.Image = SystemIcons.Warning.ToBitmap();
-                        break;
-                    case enumMessageIcon.Error:
-                        form.pictureBox_icon.Image = SystemIcons.Error.ToBitmap();
-                        break;
-                }
-                form.button_cancel.Visible = button == enumMessageButton.OKCancel;
+                form.pictureBox_icon.Image = SystemIcons.Information.ToBitmap();
                 return form.ShowDialog();
             }
         }
@@ -57,14 +42,12 @@ namespace BRANELOR
         private PictureBox pictureBox_icon;
         private Label label_text;
         private Button button_ok;
-        private Button button_cancel;
 
         private void InitializeComponent()
         {
             this.pictureBox_icon = new System.Windows.Forms.PictureBox();
             this.label_text = new System.Windows.Forms.Label();
             this.button_ok = new System.Windows.Forms.Button();
-            this.button_cancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_icon)).BeginInit();
             this.SuspendLayout();
             // 
@@ -94,24 +77,13 @@ namespace BRANELOR
             this.button_ok.TabIndex = 2;
             this.button_ok.Text = "确定";
             // 
-            // button_cancel
-            // 
-            this.button_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button_cancel.Location = new System.Drawing.Point(284, 92);
-            this.button_cancel.Name = "button_cancel";
-            this.button_cancel.Size = new System.Drawing.Size(80, 30);
-            this.button_cancel.TabIndex = 3;
-            this.button_cancel.Text = "取消";
-            // 
             // FormShowMessage
             // 
             this.AcceptButton = this.button_ok;
-            this.CancelButton = this.button_cancel;
             this.ClientSize = new System.Drawing.Size(384, 136);
             this.Controls.Add(this.pictureBox_icon);
             this.Controls.Add(this.label_text);
             this.Controls.Add(this.button_ok);
-            this.Controls.Add(this.button_cancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
