@@ -46,8 +46,7 @@ namespace ThoughtWorks.QRCode.Codec
             var ecc = (QRCodeGenerator.ECCLevel)(int)QRCodeErrorCorrect;
             using (var generator = new QRCodeGenerator())
             {
-                QRCodeData data = generator.CreateQrCode(encoding.GetBytes(content), ecc);
-                using (data)
+                using (QRCodeData data = generator.CreateQrCode(encoding.GetBytes(content), ecc))
                 {
                     int size = data.ModuleMatrix.Count;
                     var bitmap = new Bitmap(size * QRCodeScale, size * QRCodeScale);
