@@ -161,6 +161,7 @@ namespace softupdate
             foreach (Process myProcess in myProcesses)
             {
                 myProcess.Kill();
+                myProcess.WaitForExit();
             }
 
             Thread down = new Thread(GetFtpTasks);
