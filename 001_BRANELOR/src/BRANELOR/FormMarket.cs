@@ -184,11 +184,15 @@ namespace BRANELOR
                 Bitmap canvas = new Bitmap(panel_pay.Width, panel_pay.Height);
                 Graphics gs = Graphics.FromImage(canvas);
                 gs.DrawImage(bitmap, 0, 0,panel_pay.Width,panel_pay.Height);
-                gs.DrawImage(Resources.alipay,
-                    panel_pay.Width / 2 - Resources.alipay.Width / 2,
-                    panel_pay.Height / 2 - Resources.alipay.Height / 2,
-                    Resources.alipay.Width, Resources.alipay.Height);
+                Bitmap alipay = Resources.alipay;
+                gs.DrawImage(alipay,
+                    panel_pay.Width / 2 - alipay.Width / 2,
+                    panel_pay.Height / 2 - alipay.Height / 2,
+                    alipay.Width, alipay.Height);
                 gs.Dispose();
+                alipay.Dispose();
+                bitmap.Dispose();
+                panel_pay.BackgroundImage?.Dispose();
                 panel_pay.BackgroundImage = canvas;
 
             }

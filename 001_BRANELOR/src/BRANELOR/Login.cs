@@ -305,7 +305,7 @@ namespace BRANELOR
 
         public bool IsEmail(string value)
         {
-            return Regex.IsMatch(value, @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+            return Regex.IsMatch(value, @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
         }
 
         private void linkLabel_code_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

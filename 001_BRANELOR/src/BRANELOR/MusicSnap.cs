@@ -255,13 +255,16 @@ namespace BRANELOR
             writer.Write(e.Buffer, 0, e.BytesRecorded);
             writer.Flush();
 
-            // Each pair of bytes is read as a signed 16-bit value and divided by 32768, so 4096
-            // bytes give 2048 floats and a value of 16384 becomes 0.5.
-            float[] audioValues = new float[e.BytesRecorded / 2];
+            // A 32-bit IEEE float buffer, the usual loopback mix format, is read as floats.
+            // Otherwise each pair of bytes is read as a signed 16-bit value and divided by 32768,
+            // so 4096 bytes give 2048 floats and a value of 16384 becomes 0.5.
+            bool isFloat = ((IWaveIn)sender).WaveFormat.Encoding == WaveFormatEncoding.IeeeFloat;
+            int step = isFloat ? 4 : 2;
+            float[] audioValues = new float[e.BytesRecorded / step];
             int index = 0;
-            for (int i = 0; i < e.BytesRecorded; i += 2)
+            for (int i = 0; i < e.BytesRecorded; i += step)
             {
-                audioValues[index++] = BitConverter.ToInt16(e.Buffer, i) / 32768f;
+                audioValues[index++] = isFloat ? BitConverter.ToSingle(e.Buffer, i) : BitConverter.ToInt16(e.Buffer, i) / 32768f;
 
             }
 
@@ -349,8 +352,8 @@ namespace BRANELOR
             writer = null;
         }
         /// <summary>
-        /// Starts Media Foundation, encodes the WAV at 192000 bits per second and shuts it down.
-        /// Any exception is discarded, so the caller gets no indication of failure.
+        /// Starts Media Foundation, encodes the WAV at 192000 bits per second and shuts it down,
+        /// also after a failure, whose message is shown.
         /// </summary>
         public static void ConvertWAVtoMP3(string sourceFile, string desFile)
         {
@@ -361,11 +364,14 @@ namespace BRANELOR
                 {
                     MediaFoundationEncoder.EncodeToMp3(reader, desFile, 192000);
                 }
-                NAudio.MediaFoundation.MediaFoundationApi.Shutdown();
             }
             catch (Exception e)
             {
-
+                MessageBox.Show(e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                NAudio.MediaFoundation.MediaFoundationApi.Shutdown();
             }
         }
 
@@ -422,7 +428,8 @@ namespace BRANELOR
                     }
                 }
                 topPoint[currPosition] = new PointF(currPosition, panel_draw.Height / 2 - fMax * panel_draw.Height / 2);
-                bottomPoint[currPosition++] = new PointF(currPosition, panel_draw.Height / 2 + fMax * panel_draw.Height / 2);
+                bottomPoint[currPosition] = new PointF(currPosition, panel_draw.Height / 2 + fMax * panel_draw.Height / 2);
+                currPosition++;
 
                 // Each column is a pair of lines from the centre line to its top and bottom
                 // points.
@@ -437,6 +444,8 @@ namespace BRANELOR
                 // so repaints show the same picture.
                 Graphics g = panel_draw.CreateGraphics();
                 g.DrawImage(bmpDraw, 0, 0);
+                g.Dispose();
+                graphics.Dispose();
             }
         }
 
@@ -462,7 +471,8 @@ namespace BRANELOR
                 }
             }
             topPoint[currPosition] = new PointF(currPosition, panel_draw.Height / 2 + max * panel_draw.Height / 2);
-            bottomPoint[currPosition++] = new PointF(currPosition, panel_draw.Height / 2 + min * panel_draw.Height / 2);
+            bottomPoint[currPosition] = new PointF(currPosition, panel_draw.Height / 2 + min * panel_draw.Height / 2);
+            currPosition++;
 
             for (int i = LastDrawIndex; i < currPosition; i++)
             {
@@ -473,6 +483,8 @@ namespace BRANELOR
             LastDrawIndex = currPosition - 1;
             Graphics g = panel_draw.CreateGraphics();
             g.DrawImage(bmpDraw, 0, 0);
+            g.Dispose();
+            graphics.Dispose();
         }
 
         /// <summary>
@@ -497,7 +509,8 @@ namespace BRANELOR
                 }
             }
             topPoint[currPosition] = new PointF(currPosition, panel_draw.Height / 2 + max * panel_draw.Height / 2);
-            bottomPoint[currPosition++] = new PointF(currPosition, panel_draw.Height / 2 + min * panel_draw.Height / 2);
+            bottomPoint[currPosition] = new PointF(currPosition, panel_draw.Height / 2 + min * panel_draw.Height / 2);
+            currPosition++;
 
             for (int i = LastDrawIndex; i < currPosition; i++)
             {
@@ -508,6 +521,8 @@ namespace BRANELOR
             LastDrawIndex = currPosition - 1;
             Graphics g = panel_draw.CreateGraphics();
             g.DrawImage(bmpDraw, 0, 0);
+            g.Dispose();
+            graphics.Dispose();
         }
 
         /// <summary>
@@ -600,6 +615,7 @@ namespace BRANELOR
                 Thread.Sleep(100);
                 _bRunPlay = false;
             }
+            DisposeAll();
         }
         /// <summary>
         /// Converts the bitmap to gray, erodes it with a 4x4 rectangle, then applies an inverted
@@ -1042,15 +1058,15 @@ namespace BRANELOR
 
         /// <summary>
         /// Cancels the progress loop first so it stops polling _device before the device is
-        /// disposed.
+        /// disposed, and disposes the device before the reader it plays from.
         /// </summary>
         private void DisposeAll()
         {
             _cts?.Cancel();
             _cts?.Dispose();
             _cts = null;
-            _reader?.Dispose();
             DisposeDevice();
+            _reader?.Dispose();
         }
 
         private void MusicSnap_Paint(object sender, PaintEventArgs e)
@@ -1059,8 +1075,8 @@ namespace BRANELOR
         }
 
         /// <summary>
-        /// Accepts only a path containing ".wav" after its first character; the output path
-        /// replaces every ".wav" in it with ".mp3".
+        /// Accepts only a path containing ".wav" after its first character; the output path is the
+        /// same path with the extension ".mp3".
         /// </summary>
         private void toolStripButton_exchange_Click(object sender, EventArgs e)
         {
@@ -1084,7 +1100,7 @@ namespace BRANELOR
             toolStripButton_exchange.Enabled = true;
             // The conversion runs on the UI thread and blocks it until done, hence the wait cursor
             // and the disabled buttons around it.
-            ConvertWAVtoMP3(sPath, sPath.Replace(".wav", ".mp3"));
+            ConvertWAVtoMP3(sPath, Path.ChangeExtension(sPath, ".mp3"));
             // Reloads the list so the new MP3, the newest file, appears first.
             InitCombox();
             toolStripButton_startrec.Enabled = true;

@@ -47,6 +47,7 @@ namespace BRANELOR
 
         private void textBox_new_TextChanged(object sender, EventArgs e)
         {
+            this.button_ok.Enabled = false;
             if (textBox_new.Text.Length == 6)
             {
                 if (textBox_new.Text.Equals(textBox_old.Text))

@@ -94,18 +94,21 @@ namespace BRANELOR
                     }
                 }
             }
-            //升级软件
+            //升级软件：先换更新程序，主程序的更新最后启动（它会退出本进程）
+            bool updateMain = false;
             foreach (SoftVersion f in update)
             {
                 if (f.code.Equals("1"))
                 {
-                    MvMain();
+                    updateMain = true;
                 }
                 else if (f.code.Equals("3"))
                 {
                     MvSoftUpdate();
                 }
             }
+            if (updateMain)
+                MvMain();
         }
 
         private static void MvMain()

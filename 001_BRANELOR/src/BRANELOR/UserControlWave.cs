@@ -361,6 +361,7 @@ namespace BRANELOR
             Graphics g = System.Drawing.Graphics.FromHwnd(this.panel_main.Handle);
 
             drawRect(g, endX-startX, this.Height, startX,endX);   
+            g.Dispose();
         }
 
         /// <summary>
@@ -412,7 +413,7 @@ namespace BRANELOR
                     for (int k = startX; k < endX; k++)
                     {
                         PeakInfo nextPeak = _maxPeakProvider.GetNextPeak();
-                        Pen topPeakPen = new Pen(Color.FromArgb(18, 59, 40));
+                        Pen topPeakPen = gridPen;
 
                         if (nextPeak.IsSelected)
                         {
@@ -420,12 +421,12 @@ namespace BRANELOR
                         }
                         else
                         {
-                            topPeakPen = new Pen(Color.FromArgb(18, 59, 40));
+                            topPeakPen = gridPen;
                         }
                         var gain = settings.TopHeight * peak.Max;
-                        g.DrawLine(this.topPeakPen, k, y, k, y - gain);
+                        g.DrawLine(topPeakPen, k, y, k, y - gain);
                         gain = settings.BottomHeight * peak.Min;
-                        g.DrawLine(this.topPeakPen, k, y, k, y - gain);
+                        g.DrawLine(topPeakPen, k, y, k, y - gain);
                         peak = nextPeak;
                     }
                 }
@@ -440,6 +441,7 @@ namespace BRANELOR
                     // highlight.
                     SolidBrush brush = new SolidBrush(Color.FromArgb(180, 238, 238, 247));
                     g.FillRectangle(brush, rect);
+                    brush.Dispose();
                 }
             }
             else
@@ -482,7 +484,7 @@ namespace BRANELOR
                     for (int k = endX; k < startX; k++)
                     {
                         PeakInfo nextPeak = _maxPeakProvider.GetNextPeak();
-                        Pen topPeakPen = new Pen(Color.FromArgb(18, 59, 40));
+                        Pen topPeakPen = gridPen;
 
                         if (nextPeak.IsSelected)
                         {
@@ -490,12 +492,12 @@ namespace BRANELOR
                         }
                         else
                         {
-                            topPeakPen = new Pen(Color.FromArgb(18, 59, 40));
+                            topPeakPen = gridPen;
                         }
                         var gain = settings.TopHeight * peak.Max;
-                        g.DrawLine(this.topPeakPen, k, y, k, y - gain);
+                        g.DrawLine(topPeakPen, k, y, k, y - gain);
                         gain = settings.BottomHeight * peak.Min;
-                        g.DrawLine(this.topPeakPen, k, y, k, y - gain);
+                        g.DrawLine(topPeakPen, k, y, k, y - gain);
                         peak = nextPeak;
                     }
                 }
@@ -508,6 +510,7 @@ namespace BRANELOR
                     rect.Location = new System.Drawing.Point(startX, 0);
                     SolidBrush brush = new SolidBrush(Color.FromArgb(180, 238, 238, 247));
                     g.FillRectangle(brush, rect);
+                    brush.Dispose();
                 }
             }
 

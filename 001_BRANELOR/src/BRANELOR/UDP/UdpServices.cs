@@ -333,7 +333,7 @@ namespace BRANELOR.UDP
             int count = 0;
             for (int i = 0; i < bytes.Length; i++)
             {
-                if (bytes[i] == 63)
+                if (bytes[i] == 63 && str[i] != '?')
                 {
                     count++;
                 }
@@ -430,6 +430,7 @@ namespace BRANELOR.UDP
                     serviceName.ToLower().Contains("sinforvnic")
                  )
                     {
+                        mo.Dispose();
                         continue;
                     }
                     string[] ar = mo["IPAddress"] as string[];
@@ -447,11 +448,12 @@ namespace BRANELOR.UDP
                             }
                         }
                     }
-
-                    mo.Dispose();
                 }
+                mo.Dispose();
 
             }
+            moc.Dispose();
+            mc.Dispose();
             return ipaddress;
         }
 
@@ -545,8 +547,11 @@ namespace BRANELOR.UDP
             {
                 if (false == bIsLogined)
                 {
-                    LoginPacket();
-                    SendSTSMsg(dataPkg);
+                    lock (locker)
+                    {
+                        LoginPacket();
+                        SendSTSMsg(dataPkg);
+                    }
                 }
                 if (SendList.Count > 0)
                 {
@@ -881,8 +886,11 @@ namespace BRANELOR.UDP
                 //主动下线的命令
                 if (obj.cmdId == 99)
                 {
-                    LoginPacket();
-                    SendSTSMsg(dataPkg);
+                    lock (locker)
+                    {
+                        LoginPacket();
+                        SendSTSMsg(dataPkg);
+                    }
                 }
                 else
                 {
