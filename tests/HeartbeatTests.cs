@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BRANELOR;
 using BRANELOR.UDP;
@@ -68,17 +69,54 @@ namespace Tests
                 Assert.Equal("DAYS", Encoding.GetEncoding("GBK").GetString(command.Data));
                 Assert.Equal("STANDIN", command.HardWareID);
 
-                // the server's address broadcast moves the heartbeat and NAT servers
+                // the address broadcast from the heartbeat server's host moves the heartbeat and NAT
+                // servers; one from another host is ignored
+                using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.5"), 0)))
                 using (UdpClient server = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                using (UdpClient moved = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0)))
                 {
                     byte[] move = StsPacket(0x03, 0x63, "127.0.0.2|127.0.0.3");
+                    other.Send(move, move.Length, Stand.Server.ClientEndPoint);
+                    Ui.Pump(500);
+                    Assert.Equal("127.0.0.1", RWConfig.cpkg.ServIP);
                     server.Send(move, move.Length, Stand.Server.ClientEndPoint);
                     Assert.True(Ui.WaitFor(() => RWConfig.cpkg.ServIP == "127.0.0.2"));
                     Assert.Equal("127.0.0.3", RWConfig.cpkg.NATServIP);
                     byte[] back = StsPacket(0x03, 0x63, "127.0.0.1|127.0.0.1");
-                    server.Send(back, back.Length, Stand.Server.ClientEndPoint);
+                    moved.Send(back, back.Length, Stand.Server.ClientEndPoint);
                     Assert.True(Ui.WaitFor(() => RWConfig.cpkg.ServIP == "127.0.0.1"));
                 }
+            });
+        }
+
+        [Fact]
+        public void Sockets_PortsInUseAreSkippedAndASendErrorRebootsOnlyOnANewAddress()
+        {
+            Ui.Run(() =>
+            {
+                UdpServices udp = Started();
+                using (UdpClient taken = new UdpClient(new IPEndPoint(IPAddress.Any, 0)))
+                {
+                    int port = ((IPEndPoint)taken.Client.LocalEndPoint).Port;
+                    Assert.NotEqual(port, (int)Ui.Call(typeof(UdpServices), "getValidatePort", port));
+                }
+
+                // with a server address by name, not by IP, every send fails; on the same local
+                // address the sockets stay
+                object socket = Ui.Get<object>(typeof(UdpServices), "SocketSTS");
+                Ui.Set(typeof(UdpServices), "RemotePoint", new DnsEndPoint("localhost", 18000));
+                udp.SendSTSMsg(Ui.Get<DataPackage>(typeof(UdpServices), "dataPkg"));
+                Assert.Same(socket, Ui.Get<object>(typeof(UdpServices), "SocketSTS"));
+
+                // on a new local address the send thread's failed login reboots the service, and
+                // the new send thread is the only one
+                Thread sender = Ui.Get<Thread>(udp, "thread_send");
+                Ui.Set(typeof(UdpServices), "ipLocal", IPAddress.Parse("127.0.0.9"));
+                Ui.Set(udp, "bIsLogined", false);
+                Assert.True(Ui.WaitFor(() => Ui.Get<Thread>(udp, "thread_send") != sender));
+                Assert.True(Ui.WaitFor(() => !sender.IsAlive, 5000));
+                Assert.NotSame(socket, Ui.Get<object>(typeof(UdpServices), "SocketSTS"));
+                Assert.True(Ui.WaitFor(() => Ui.Get<bool>(udp, "bIsLogined"), 20000));
             });
         }
 
@@ -136,6 +174,34 @@ namespace Tests
                     Ui.Pump(500);
                     Assert.Equal(2, raised);
                     Assert.Equal("你好", Encoding.UTF8.GetString(received.Data));
+
+                    // a repeated request is answered again with the kept reply of its own pipe
+                    IPEndPoint peerAt = new IPEndPoint(client.Address, ((IPEndPoint)peer.Client.LocalEndPoint).Port);
+                    foreach (string pipe in new[] { "401", "402" })
+                    {
+                        Msg reply = new Msg(peerAt, client, Commands.CMD_NETWORK);
+                        reply.PipeNo = pipe;
+                        reply.PackageNo = Msg.GetPackageNo();
+                        reply.cmd = 0x15;
+                        reply.Data = Encoding.UTF8.GetBytes("reply " + pipe);
+                        udp.ACK2AT(0x15, reply);
+                        IPEndPoint from = null;
+                        peer.Receive(ref from);
+                    }
+                    Msg ask = new Msg(client, null, Commands.CMD_NETWORK);
+                    ask.PipeNo = "402";
+                    ask.PackageNo = Msg.GetPackageNo();
+                    ask.IsRequireReceive = true;
+                    ask.cmd = 0x15;
+                    ask.Data = Encoding.UTF8.GetBytes("ask");
+                    byte[] request = MessagePacker.BuildNetworkMessage(ask)[0].Data;
+                    IPEndPoint at = null;
+                    peer.Send(request, request.Length, client);
+                    peer.Receive(ref at);
+                    peer.Send(request, request.Length, client);
+                    peer.Receive(ref at);
+                    PacketNetWorkMsg again = MessagePacker.Parse(peer.Receive(ref at), at);
+                    Assert.Equal("402", again.PipeNo);
                 }
             });
         }

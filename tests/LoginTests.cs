@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using BRANELOR;
 using Xunit;
@@ -62,6 +64,33 @@ namespace Tests
                     Click(login, "button_login");
                     Assert.Equal("邮箱或密码错误", d.Last);
                     Assert.NotEqual(DialogResult.OK, login.DialogResult);
+
+                    // a reply that is no JSON, such as a page from a proxy, is shown as a message
+                    using (HttpListener proxy = new HttpListener())
+                    {
+                        proxy.Prefixes.Add("http://127.0.0.1:18081/");
+                        proxy.Start();
+                        proxy.BeginGetContext(ar =>
+                        {
+                            HttpListenerContext page = proxy.EndGetContext(ar);
+                            byte[] html = Encoding.UTF8.GetBytes("<html><body>维护中</body></html>");
+                            page.Response.OutputStream.Write(html, 0, html.Length);
+                            page.Response.Close();
+                        }, null);
+                        string url = HttpConnect.url;
+                        HttpConnect.url = "http://127.0.0.1:18081";
+                        int shown = d.Messages.Count;
+                        try
+                        {
+                            Click(login, "button_login");
+                        }
+                        finally
+                        {
+                            HttpConnect.url = url;
+                        }
+                        Assert.Equal(shown + 1, d.Messages.Count);
+                        Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                    }
                 }
             });
         }

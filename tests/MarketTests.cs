@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Aop.Api;
 using Aop.Api.Request;
@@ -21,6 +22,28 @@ namespace Tests
             {
                 if (request is AlipayTradePrecreateRequest)
                     return (T)(AopResponse)new AlipayTradePrecreateResponse { QrCode = "paid-in-test" };
+                return (T)(AopResponse)new AlipayTradeQueryResponse { TradeStatus = "TRADE_SUCCESS" };
+            }
+        }
+
+        /// <summary>
+        /// A payment service whose first query fails on the network and whose second is answered
+        /// paid when the test lets it: only the tests have one.
+        /// </summary>
+        private class LateClient : IAopClient
+        {
+            public readonly ManualResetEvent Asked = new ManualResetEvent(false);
+            public readonly ManualResetEvent Paid = new ManualResetEvent(false);
+            private int queries;
+
+            public T Execute<T>(IAopRequest<T> request) where T : AopResponse
+            {
+                if (request is AlipayTradePrecreateRequest)
+                    return (T)(AopResponse)new AlipayTradePrecreateResponse { QrCode = "paid-late-in-test" };
+                if (++queries == 1)
+                    throw new System.Net.WebException("The connection was reset");
+                Asked.Set();
+                Paid.WaitOne();
                 return (T)(AopResponse)new AlipayTradeQueryResponse { TradeStatus = "TRADE_SUCCESS" };
             }
         }
@@ -94,6 +117,44 @@ namespace Tests
                     Ui.Call(market, "timer_round_Tick", null, EventArgs.Empty);
                     Assert.False(qrcode.Visible);
                     Assert.Null(market.Tag);
+                }
+            });
+        }
+
+        [Fact]
+        public void Renewal_APaymentMadeAsTheUserGoesBackIsRecordedAndClosingStopsThePolling()
+        {
+            Ui.Run(() =>
+            {
+                Ui.BehindTrialCheck(1);
+                using (Dialogs d = new Dialogs().On<FormShowMessage>(f => f.Close()))
+                {
+                    // a query that fails on the network is asked again, and the answer under way
+                    // when the user goes back still records the payment
+                    using (FormMarket market = new FormMarket())
+                    {
+                        market.Show();
+                        Assert.True(Ui.WaitFor(() => Ui.Get<Label>(market, "label_money").Text == "30"));
+                        LateClient client = new LateClient();
+                        Ui.Set(market, "client", client);
+                        int paid = Stand.Server.PaidOrdersSnapshot().Count;
+                        Ui.Get<Button>(market, "button_pay").PerformClick();
+                        Assert.True(Ui.WaitFor(() => client.Asked.WaitOne(0)));
+                        Ui.Call(market, "pictureBox_goback_Click", null, EventArgs.Empty);
+                        Assert.False(Ui.Get<Panel>(market, "panel_qrcode").Visible);
+                        client.Paid.Set();
+                        Assert.True(Ui.WaitFor(() => "SUCC".Equals(market.Tag)));
+                        Assert.Equal(paid + 1, Stand.Server.PaidOrdersSnapshot().Count);
+                    }
+
+                    // closing the form ends an unpaid order's polling
+                    FormMarket closed = new FormMarket();
+                    closed.Show();
+                    Assert.True(Ui.WaitFor(() => Ui.Get<Label>(closed, "label_money").Text == "30"));
+                    Ui.Get<Button>(closed, "button_pay").PerformClick();
+                    Thread polling = Ui.Get<Thread>(closed, "thread");
+                    closed.Close();
+                    Assert.True(Ui.WaitFor(() => !polling.IsAlive, 5000));
                 }
             });
         }

@@ -30,6 +30,9 @@ namespace Tests
             ComboBox list = Ui.Get<ComboBox>(snap, "comboBox_lst");
             Click(snap, button);
             Ui.Pump(2500);
+            // neither source can be started again while one records
+            Assert.False(Ui.Get<ToolStripButton>(snap, "toolStripButton_startrec").Enabled);
+            Assert.False(Ui.Get<ToolStripButton>(snap, "toolStripButton_mic").Enabled);
             Click(snap, "toolStripButton_stop");
             return (string)list.Items[0];
         }
@@ -108,7 +111,7 @@ namespace Tests
                 using (WaveFileWriter writer = new WaveFileWriter(wav, new WaveFormat(8000, 16, 1)))
                 {
                     for (int i = 0; i < 8000; i++)
-                        writer.WriteSample((float)Math.Sin(i / 10.0) * 0.5f);
+                        writer.WriteSample(i < 4000 ? 0f : (float)Math.Sin(i / 10.0) * 0.5f);
                 }
                 using (Form host = new Form())
                 {
@@ -135,8 +138,32 @@ namespace Tests
                     Assert.Equal(120, start);
                     Assert.Equal(200, end);
 
+                    // going back over a rightward highlight repaints that strip with the audio under
+                    // it: at x 460, in the loud second half, a peak line in the grid colour
+                    Ui.Call(main, "OnMouseDown", Ui.Mouse(MouseButtons.Left, 350, 20));
+                    Ui.Call(main, "OnMouseMove", Ui.Mouse(MouseButtons.Left, 500, 20));
+                    Ui.Call(main, "OnMouseMove", Ui.Mouse(MouseButtons.Left, 420, 20));
+                    using (Bitmap shot = new Bitmap(1, 1))
+                    {
+                        using (Graphics g = Graphics.FromImage(shot))
+                            g.CopyFromScreen(main.PointToScreen(new Point(460, 100)), Point.Empty, new Size(1, 1));
+                        Assert.Equal(Color.FromArgb(18, 59, 40).ToArgb(), shot.GetPixel(0, 0).ToArgb());
+                    }
+                    Ui.Call(main, "OnMouseUp", Ui.Mouse(MouseButtons.Left, 420, 20));
+
+                    // a render with no height to draw in fails and lets the next peak through, whose
+                    // image is set on the UI thread
+                    System.Threading.Thread shownOn = null;
+                    main.BackgroundImageChanged += delegate { shownOn = System.Threading.Thread.CurrentThread; };
+                    host.ClientSize = new Size(600, 20);
+                    Ui.Pump(200);
+                    wave.Dispatch(new PeakInfo(-0.5f, 0.5f));
+                    Assert.True(Ui.WaitFor(() => !Ui.Get<bool>(wave, "bRun")));
+                    host.ClientSize = new Size(600, 300);
+                    Ui.Pump(200);
                     wave.Dispatch(new PeakInfo(-0.5f, 0.5f));
                     Assert.True(Ui.WaitFor(() => main.BackgroundImage != null));
+                    Assert.Same(System.Threading.Thread.CurrentThread, shownOn);
                 }
             });
         }

@@ -56,6 +56,7 @@ namespace BRANELOR
                 Config.sign_type, Config.alipay_public_key, Config.charset);
 
         Thread thread = null;
+        CancellationTokenSource queryCancel = null;
 
         public FormMarket()
         {
@@ -276,23 +277,35 @@ namespace BRANELOR
 
         private void Query()
         {
+            queryCancel = new CancellationTokenSource();
             thread = new Thread(LoopQuery);
             thread.IsBackground = true;
-            thread.Start();
+            thread.Start(queryCancel.Token);
         }
 
         private void LoopQuery(object msg)
         {
             bool flag = false;
+            CancellationToken token = (CancellationToken)msg;
             AlipayTradeQueryRequest request = new AlipayTradeQueryRequest();
             request.BizContent = "{" +
             "\"out_trade_no\":\"" + trade_no + "\"" +
             "}";
 
-            for (int i = 0; i < 45; i++)
+            // A cancelled query ends after the poll under way, so a payment made by then is still
+            // recorded.
+            for (int i = 0; i < 45 && !token.IsCancellationRequested; i++)
             {
                 Thread.Sleep(2000);
-                AlipayTradeQueryResponse response = client.Execute(request);
+                AlipayTradeQueryResponse response;
+                try
+                {
+                    response = client.Execute(request);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
                 if (response.TradeStatus == "TRADE_SUCCESS")
                 {
                     flag = true;
@@ -379,6 +392,9 @@ namespace BRANELOR
                 string res = HttpConnect.POST(geturl, sValue);
                 TPubReturn musicDataRes;
                 musicDataRes = JsonConvert.DeserializeObject<TPubReturn>(res);
+                // The payment is recorded even when the form has been closed meanwhile.
+                if (IsDisposed)
+                    return;
                 if (musicDataRes.flag == 1)
                 {
 
@@ -402,7 +418,7 @@ namespace BRANELOR
                     }));
                 }
             }
-            else
+            else if (!token.IsCancellationRequested)
             {
                 this.Invoke(new Action(() =>
                 {
@@ -692,8 +708,8 @@ namespace BRANELOR
 
         private void pictureBox_goback_Click(object sender, EventArgs e)
         {
-            if(thread != null && thread.IsAlive)
-                thread.Abort();
+            if(queryCancel != null)
+                queryCancel.Cancel();
 
             panel_qrcode.Visible = false;
             if(timer_round.Enabled)
@@ -756,6 +772,8 @@ namespace BRANELOR
         {
             if(timer_round.Enabled)
                 timer_round.Stop();
+            if(queryCancel != null)
+                queryCancel.Cancel();
         }
 
         private void timer_round_Tick(object sender, EventArgs e)

@@ -459,10 +459,18 @@ namespace BRANELOR
             }
             catch (Exception)
             {
-                TPubReturn returnStr = Newtonsoft.Json.JsonConvert.DeserializeObject<TPubReturn>(result);
+                try
+                {
+                    TPubReturn returnStr = Newtonsoft.Json.JsonConvert.DeserializeObject<TPubReturn>(result);
 
-                // The server's data text is shown only when the fallback reply's flag is not 1.
-                if (!returnStr.flag.Equals(1)) MessageBox.Show(returnStr.data, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // The server's data text is shown only when the fallback reply's flag is not 1.
+                    if (!returnStr.flag.Equals(1)) MessageBox.Show(returnStr.data, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+                catch (Exception ex)
+                {
+                    // A reply that is no JSON at all.
+                    MessageBox.Show(ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
             
         }

@@ -292,22 +292,33 @@ namespace BRANELOR
             micProvider?.Read(audioValues, 0, index);
         }
         /// <summary>
-        /// Stops both sources and closes both writers; the null checks let one call end whichever
-        /// mode was running. Closing a WaveFileWriter completes the WAV header.
+        /// Stops both sources; the null checks let one call end whichever mode was running. The
+        /// writers are closed in OnRecordingStopped, after the last buffer has been written.
         /// </summary>
         private void StopRecording()
         {
             captureDevice?.StopRecording();
-            writer?.Close();
             waveIn?.StopRecording();
-            micwriter?.Close();
         }
 
         /// <summary>
-        /// Shared by both capture sources; reports only stops caused by an exception.
+        /// Shared by both capture sources: closes the stopped source's writer, which completes the
+        /// WAV header, and releases the device; reports only stops caused by an exception.
         /// </summary>
         private void OnRecordingStopped(object sender, StoppedEventArgs e)
         {
+            if (sender == captureDevice)
+            {
+                FinalizeWaveFile();
+                captureDevice = null;
+            }
+            if (sender == waveIn)
+            {
+                micwriter?.Dispose();
+                micwriter = null;
+                waveIn = null;
+            }
+            ((IWaveIn)sender).Dispose();
             if (e.Exception != null)
             {
                 MessageBox.Show(String.Format("A problem was encountered during recording {0}",
@@ -566,6 +577,7 @@ namespace BRANELOR
                 // Set after capture starts, so provider events raised before this point draw
                 // nothing.
                 bRunRecord = true;
+                toolStripButton_startrec.Enabled = false;
                 toolStripButton_stop.Enabled = true;
                 toolStripButton_mic.Enabled = false;
                 toolStripButton_path.Enabled = false;
@@ -685,8 +697,8 @@ namespace BRANELOR
         }
 
         /// <summary>
-        /// Mirror of the loopback start for the microphone; here the start button is disabled and
-        /// the mic button left enabled.
+        /// Mirror of the loopback start for the microphone; both start buttons are disabled until
+        /// the recording is stopped.
         /// </summary>
         private void toolStripButton_mic_Click(object sender, EventArgs e)
         {
@@ -702,7 +714,7 @@ namespace BRANELOR
                 bRunRecord = true;
                 toolStripButton_startrec.Enabled = false;
                 toolStripButton_stop.Enabled = true;
-                toolStripButton_mic.Enabled = true;
+                toolStripButton_mic.Enabled = false;
                 toolStripButton_path.Enabled = false;
                 toolStripButton_play.Enabled = false;
                 toolStripButton_pause.Enabled = false;
@@ -967,15 +979,18 @@ namespace BRANELOR
 
         /// <summary>
         /// Background loop that pushes position updates to the UI with BeginInvoke every 100 ms
-        /// while playing and checks every 50 ms otherwise; it ends once _cts is cancelled.
+        /// while playing and checks every 50 ms otherwise; it ends once the token source of its own
+        /// playback is cancelled, and polls only that playback's device.
         /// </summary>
         private void StartUpdateProgress()
         {
+            CancellationToken token = _cts.Token;
+            IWavePlayer device = _device;
             Task.Run(() =>
             {
-                while (!_cts.IsCancellationRequested)
+                while (!token.IsCancellationRequested)
                 {
-                    if (_device.PlaybackState == PlaybackState.Playing)
+                    if (device.PlaybackState == PlaybackState.Playing)
                     {
                         this.BeginInvoke(new Action(UpdateProgress));
                         Thread.Sleep(100);

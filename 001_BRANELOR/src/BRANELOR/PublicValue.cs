@@ -22,7 +22,7 @@ namespace BRANELOR
         public static string gExamType;                         //东软类型
         public static string UpdateTime; 					//软件更新时最后更新时间
 
-        private static string Key { get { return "CHANGEME"; } } //数据交换密钥
+        private static string Key { get { return System.Configuration.ConfigurationManager.AppSettings["DataKey"]; } } //数据交换密钥，取自配置文件
 
         /// <summary>
         /// 加密字符串

@@ -46,7 +46,8 @@ namespace BRANELOR
         private int direction = 0;
         /// <summary>
         /// Gate for Dispatch: while a render task is running, further peaks are dropped, not
-        /// queued. RenderThreadDispatch clears it after the new image is set.
+        /// queued. RenderThreadDispatch clears it after the new image is set on the UI thread, or
+        /// after a failed render.
         /// </summary>
         private bool bRun = false;
         /// <summary>
@@ -67,6 +68,12 @@ namespace BRANELOR
         private Pen bottomPeakPen;
 
         private MaxPeakProvider _maxPeakProvider = new MaxPeakProvider();
+        /// <summary>
+        /// The file LoadAudio opened and its samples per pixel column; drawRect seeks it to a
+        /// strip's X.
+        /// </summary>
+        private AudioFileReader audioReader;
+        private int samplesPerColumn;
 
         private WaveFormRendererSettings _settings;
         #endregion
@@ -245,12 +252,13 @@ namespace BRANELOR
                 // AddValue appends one peak to the renderer's accumulated points and returns a
                 // freshly drawn image. clear empties those points.
                 image = waveFormRenderer.AddValue(pf,  settings);
-                panel_main.BackgroundImage = image;
+                this.Invoke(new Action(() => FinishedRender(image)));
                 bRun = false;
             }
             catch (Exception ex)
             {
                 Console.Out.WriteLine("错误信息：" + ex.Message);
+                bRun = false;
             }
         }
 
@@ -401,8 +409,10 @@ namespace BRANELOR
                         }
                     }
 
-                    // Reads the next peaks from the shared provider, so repeated moves go on
-                    // consuming its sequence and do not start again at the strip's own X.
+                    // Reads one pixel column of samples a peak from the strip's own X, so the
+                    // strip shows the audio under it.
+                    audioReader.Position = (long)startX * samplesPerColumn * (audioReader.WaveFormat.BitsPerSample / 8);
+                    _maxPeakProvider.Init(audioReader, samplesPerColumn);
                     PeakInfo peak = _maxPeakProvider.GetNextPeak();
 
                     if (peak == null)
@@ -474,6 +484,8 @@ namespace BRANELOR
                         }
                     }
 
+                    audioReader.Position = (long)endX * samplesPerColumn * (audioReader.WaveFormat.BitsPerSample / 8);
+                    _maxPeakProvider.Init(audioReader, samplesPerColumn);
                     PeakInfo peak = _maxPeakProvider.GetNextPeak();
 
                     if (peak == null)
@@ -599,6 +611,7 @@ namespace BRANELOR
             WaveFormRendererSettings settings = getSettings(false);
 
             var reader = new AudioFileReader(file);
+            audioReader = reader;
             int bytesPerSample = reader.WaveFormat.BitsPerSample / 8;
             // Counts interleaved samples across all channels. For a 4,000,000-byte stream at 32
             // bits, 4 bytes per sample gives 1,000,000 samples.
@@ -607,6 +620,7 @@ namespace BRANELOR
             // Samples per pixel column; with 1,000,000 samples and a 400-pixel width this is 2500.
             // A panel width of 0 makes this long division throw DivideByZeroException.
             int blockSize = (int)(samples / settings.Width);
+            samplesPerColumn = blockSize;
 
             // Pixels taken by one peak and its gap, for example 2 + 1 = 3, so each peak covers
             // 2500 * 3 = 7500 samples and the file fills the width once.

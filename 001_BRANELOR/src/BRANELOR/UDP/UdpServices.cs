@@ -515,7 +515,7 @@ namespace BRANELOR.UDP
             try
             {
                 IPGlobalProperties prop = IPGlobalProperties.GetIPGlobalProperties();
-                IPEndPoint[] tcpConnInfoArray = prop.GetActiveTcpListeners();
+                IPEndPoint[] tcpConnInfoArray = prop.GetActiveTcpListeners().Concat(prop.GetActiveUdpListeners()).ToArray();
                 foreach (var endpoint in tcpConnInfoArray)
                 {
                     if (endpoint.Port == port)
@@ -543,7 +543,8 @@ namespace BRANELOR.UDP
         #region 发送数据
         private void SendHandle()
         {
-            while (true)
+            // A reboot started from this loop starts another send thread, and this one ends.
+            while (thread_send == Thread.CurrentThread)
             {
                 if (false == bIsLogined)
                 {
@@ -558,7 +559,7 @@ namespace BRANELOR.UDP
                     //  创建一个数组 
                     PacketNetWorkMsg[] arrayToSend = null;
                     // 加锁取出
-                    lock (SendList)
+                    lock (lockObj)
                     {
                         arrayToSend = SendList.ToArray();
                     }
@@ -570,7 +571,8 @@ namespace BRANELOR.UDP
                             // 报告发包失败
                             PackageEventArgs e = new PackageEventArgs();
                             OnPackageSendFailed(e);
-                            SendList.Remove(s);
+                            lock (lockObj)
+                                SendList.Remove(s);
                         }
                         else
                         {
@@ -621,7 +623,7 @@ namespace BRANELOR.UDP
 
                 Utils.Log("心跳线路发送异常：" + e.Message);
                 var ip1 = getValidIP(getIPAddress());
-                if (ip1 != ipLocal)
+                if (!Equals(ip1, ipLocal))
                 {
                     RebootUdpServices();
                 }
@@ -790,7 +792,7 @@ namespace BRANELOR.UDP
 
                 Utils.Log("NAT发送异常：" + e.Message);
                 var ip1 = getValidIP(getIPAddress());
-                if (ip1 != ipLocal)
+                if (!Equals(ip1, ipLocal))
                 {
                     RebootUdpServices();
                 }
@@ -830,7 +832,7 @@ namespace BRANELOR.UDP
 
                 Utils.Log("NAT线路发送异常：" + e.Message);
                 var ip1 = getValidIP(getIPAddress());
-                if (ip1 != ipLocal)
+                if (!Equals(ip1, ipLocal))
                 {
                     RebootUdpServices();
                 }
@@ -853,7 +855,7 @@ namespace BRANELOR.UDP
                     Utils.Log("心跳发送异常：" + e.Message);
 
                     var ip1 = getValidIP(getIPAddress());
-                    if (ip1 != ipLocal)
+                    if (!Equals(ip1, ipLocal))
                     {
                         RebootUdpServices();
                     }
@@ -864,7 +866,7 @@ namespace BRANELOR.UDP
         }
 
 
-        private void UpdateMsgTextBox(DataPackage obj)
+        private void UpdateMsgTextBox(DataPackage obj, IPEndPoint remote)
         {
             obj.data = obj.data.TrimEnd('\0');
             OnlineFlag = 1;
@@ -1040,7 +1042,9 @@ namespace BRANELOR.UDP
                         bIsLogined = true;
                         return;
                     case 0x63:
-                        //收到广播内容
+                        //收到广播内容，只认当前心跳服务器所在主机发来的
+                        if (!remote.Address.Equals(((IPEndPoint)RemotePoint).Address))
+                            return;
                         RWConfig.cpkg.ServIP = _data[0].Trim("\0".ToCharArray());
                         RWConfig.cpkg.P2PServIP = _data[0].Trim("\0".ToCharArray());
                         RWConfig.cpkg.NATServIP = _data[1].Trim("\0".ToCharArray());
@@ -1207,7 +1211,7 @@ namespace BRANELOR.UDP
             Array.Clear(arr, 0, 10240);
             Array.Copy(e.Data, 40, arr, 0, obj.nLen);
             obj.data = Encoding.GetEncoding("GBK").GetString(arr);
-            UpdateMsgTextBox(obj);
+            UpdateMsgTextBox(obj, e.RemoteIP);
         }
 
 
@@ -1406,8 +1410,11 @@ namespace BRANELOR.UDP
 
         public void PushSendItemToList(PacketNetWorkMsg item)
         {
-            if (SendList != null && !SendList.Contains(item))
-                SendList.Add(item);
+            lock (lockObj)
+            {
+                if (SendList != null && !SendList.Contains(item))
+                    SendList.Add(item);
+            }
         }
 
         /// <summary>
@@ -1530,7 +1537,7 @@ namespace BRANELOR.UDP
                 {
                     if (CmdQueue.Contains(message, PopupComparer.Default))
                     {
-                        ACK2AT(message.cmd, CmdQueue.Peek());
+                        ACK2AT(message.cmd, CmdQueue.First(m => PopupComparer.Default.Equals(m, message)));
                     }
                 }
             }
