@@ -177,7 +177,7 @@ namespace Tests
 
                     // a repeated request is answered again with the kept reply of its own pipe
                     IPEndPoint peerAt = new IPEndPoint(client.Address, ((IPEndPoint)peer.Client.LocalEndPoint).Port);
-                    foreach (string pipe in new[] { "401", "402" })
+                    foreach (string pipe in new[] { "321", "322" })
                     {
                         Msg reply = new Msg(peerAt, client, Commands.CMD_NETWORK);
                         reply.PipeNo = pipe;
@@ -188,20 +188,11 @@ namespace Tests
                         IPEndPoint from = null;
                         peer.Receive(ref from);
                     }
-                    Msg ask = new Msg(client, null, Commands.CMD_NETWORK);
-                    ask.PipeNo = "402";
-                    ask.PackageNo = Msg.GetPackageNo();
-                    ask.IsRequireReceive = true;
-                    ask.cmd = 0x15;
-                    ask.Data = Encoding.UTF8.GetBytes("ask");
-                    byte[] request = MessagePacker.BuildNetworkMessage(ask)[0].Data;
                     IPEndPoint at = null;
-                    peer.Send(request, request.Length, client);
-                    peer.Receive(ref at);
-                    peer.Send(request, request.Length, client);
+                    peer.Send(once, once.Length, client);
                     peer.Receive(ref at);
                     PacketNetWorkMsg again = MessagePacker.Parse(peer.Receive(ref at), at);
-                    Assert.Equal("402", again.PipeNo);
+                    Assert.Equal("322", again.PipeNo);
                 }
             });
         }
