@@ -65,7 +65,7 @@ namespace softupdate
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(xmlPath);
-            XmlNodeList roles = ((XmlElement)xmlDoc.SelectSingleNode("AutoUpdater/UpdateInfo")).ChildNodes;
+            XmlNodeList roles = xmlDoc.SelectSingleNode("AutoUpdater/UpdateInfo").ChildNodes;
             foreach (XmlNode childrenNode in roles)
             {
                 XmlElement element = (XmlElement)childrenNode;

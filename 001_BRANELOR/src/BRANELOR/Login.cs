@@ -138,7 +138,7 @@ namespace BRANELOR
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 274 && (int)(IntPtr)m.WParam == 61536)
+            if (m.Msg == 274 && (int)m.WParam == 61536)
             {
                 if (panel_reg.Visible)
                 {

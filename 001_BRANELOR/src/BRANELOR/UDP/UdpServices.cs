@@ -126,18 +126,18 @@ namespace BRANELOR.UDP
             // 设置远程 IP 和端口信息
             IPAddress ipAddress = getValidIP(RWConfig.cpkg.ServIP);
             IPEndPoint ep = new IPEndPoint(ipAddress, (int)RWConfig.cpkg.ServPort);
-            RemotePoint = (EndPoint)ep;
+            RemotePoint = ep;
 
             //NAT转换服务器
             ipAddress = getValidIP(RWConfig.cpkg.NATServIP);
             ep = new IPEndPoint(ipAddress, (int)RWConfig.cpkg.NATServPort);
-            NATRemotePoint = (EndPoint)ep;
+            NATRemotePoint = ep;
 
             // 设置本机用于访问网络的端口
             nPort = getValidatePort(Convert.ToInt32(P2P_Port));
             ipep = new IPEndPoint(ipLocal, nPort);
             routeCache.localIp = ipLocal.ToString();
-            routeCache.localPort = (int)nPort;
+            routeCache.localPort = nPort;
             SocketP2P = new UdpClient(ipep);
 
             SendList = new List<PacketNetWorkMsg>();
@@ -209,18 +209,18 @@ namespace BRANELOR.UDP
             // 设置远程 IP 和端口信息
             IPAddress ipAddress = getValidIP(RWConfig.cpkg.ServIP);
             IPEndPoint ep = new IPEndPoint(ipAddress, (int)RWConfig.cpkg.ServPort);
-            RemotePoint = (EndPoint)ep;
+            RemotePoint = ep;
 
             //NAT转换服务器
             ipAddress = getValidIP(RWConfig.cpkg.NATServIP);
             ep = new IPEndPoint(ipAddress, (int)RWConfig.cpkg.NATServPort);
-            NATRemotePoint = (EndPoint)ep;
+            NATRemotePoint = ep;
 
             // 设置本机用于访问网络的端口
             nPort =getValidPort(P2P_Port);
             ipep = new IPEndPoint(ipLocal, nPort);      
             routeCache.localIp = ipLocal.ToString();
-            routeCache.localPort = (int)nPort;
+            routeCache.localPort = nPort;
             SocketP2P = new UdpClient(ipep);
 
             SendList = new List<PacketNetWorkMsg>();
@@ -1051,11 +1051,11 @@ namespace BRANELOR.UDP
                         //服务器地址
                         IPAddress ipAddress = getValidIP(RWConfig.cpkg.ServIP);
                         IPEndPoint ep = new IPEndPoint(ipAddress, (int)RWConfig.cpkg.ServPort);
-                        RemotePoint = (EndPoint)ep;
+                        RemotePoint = ep;
                         //NAT转换服务器
                         ipAddress = getValidIP(RWConfig.cpkg.NATServIP);
                         ep = new IPEndPoint(ipAddress, (int)RWConfig.cpkg.NATServPort);
-                        NATRemotePoint = (EndPoint)ep;
+                        NATRemotePoint = ep;
                         return;
                     case 0x0C: //向B发送打洞请求
                         routeCache.routeType = Convert.ToInt32(_data[0]);
@@ -1205,8 +1205,8 @@ namespace BRANELOR.UDP
             Array.Clear(arr, 0, 10240);
             Array.Copy(e.Data, 34, arr, 0, 3);
             obj.SeqCode = Encoding.GetEncoding("GBK").GetString(arr).Trim("\0".ToCharArray());
-            obj.cmdId = (byte)(e.Data[37]);
-            obj.nLen = (ushort)((((int)(e.Data[39] & 0xFF)) << 8) + ((int)e.Data[38]));
+            obj.cmdId = e.Data[37];
+            obj.nLen = (ushort)(((e.Data[39] & 0xFF) << 8) + e.Data[38]);
 
             Array.Clear(arr, 0, 10240);
             Array.Copy(e.Data, 40, arr, 0, obj.nLen);
@@ -1338,7 +1338,7 @@ namespace BRANELOR.UDP
             send[0] = MessagePacker.VersionHeader;
             Array.Copy(Encoding.GetEncoding("GBK").GetBytes(packet.PipeNo), 0, send, 1, 3);
             Utils.Write64(send, 4, packet.PackageNo);//设置包号
-            BitConverter.GetBytes((int)0).CopyTo(send, 12);
+            BitConverter.GetBytes(0).CopyTo(send, 12);
             BitConverter.GetBytes((ushort)packet.PackageCount).CopyTo(send, 16);
             BitConverter.GetBytes((ushort)packet.PackageIndex).CopyTo(send, 18);
             send[20] = 0;
@@ -1369,7 +1369,7 @@ namespace BRANELOR.UDP
             send[0] = MessagePacker.VersionHeader;
             Array.Copy(Encoding.GetEncoding("GBK").GetBytes(packet.PipeNo), 0, send, 1, 3);
             Utils.Write64(send, 4, packet.PackageNo);//设置包号
-            BitConverter.GetBytes((int)0).CopyTo(send, 12);
+            BitConverter.GetBytes(0).CopyTo(send, 12);
             BitConverter.GetBytes((ushort)packet.PackageCount).CopyTo(send, 16);
             BitConverter.GetBytes((ushort)packet.PackageIndex).CopyTo(send, 18);
             send[20] = 0;
@@ -1590,9 +1590,9 @@ namespace BRANELOR.UDP
                     PopSendItemFromList(packet.PackageNo, packet.PackageIndex);
 
                     Utils.Log(">>>>>>>>>>收到回复包：" + packet.PackageNo.ToString() + " 索引号：" + packet.PackageIndex.ToString());
-                    if (!ACKQueue.Contains((long)packet.PackageIndex))
+                    if (!ACKQueue.Contains(packet.PackageIndex))
                     {
-                        ACKQueue.Enqueue((long)packet.PackageIndex);
+                        ACKQueue.Enqueue(packet.PackageIndex);
                         if (ACKQueue.Count >= packet.PackageCount)
                         {
                             nSendFlag = 1;
@@ -1627,7 +1627,7 @@ namespace BRANELOR.UDP
             byte[] DataToSend = new byte[40 + obj.nLen];
 
             DataToSend[0] = obj.PacketType;
-            DataToSend[1] = (byte)0x01;
+            DataToSend[1] = 0x01;
             byte[] ByteKey = Encoding.Default.GetBytes(obj.ID);
             Array.Copy(ByteKey, 0, DataToSend, 2, 32);
             ByteKey = Encoding.Default.GetBytes(obj.SeqCode);
@@ -1834,7 +1834,7 @@ namespace BRANELOR.UDP
                     return false;
                 msg.HostAddr = new IPEndPoint(getValidIP(routeCache.localIp), routeCache.localPort);
                 msg.RemoteAddr = new IPEndPoint(getValidIP(routeCache.DestIp), routeCache.DestlPort);
-                msg.cmd = (byte)cmd;
+                msg.cmd = cmd;
                 msg.PipeNo = routeCache.PipeNo;
                 msg.PackageNo = Msg.GetPackageNo();
                 msg.IsRequireReceive = true;
@@ -1853,7 +1853,7 @@ namespace BRANELOR.UDP
                     return false;
                 msg.HostAddr = new IPEndPoint(getValidIP(routeCache.localIp), routeCache.localPort);
                 msg.RemoteAddr = new IPEndPoint(getValidIP(routeCache.turnIp), routeCache.turnPort);
-                msg.cmd = (byte)cmd;
+                msg.cmd = cmd;
                 msg.PipeNo = routeCache.PipeNo;
                 msg.PackageNo = Msg.GetPackageNo();
                 msg.IsRequireReceive = true;
@@ -1879,7 +1879,7 @@ namespace BRANELOR.UDP
         {
             msg.HostAddr = new IPEndPoint(getValidIP(routeCache.localIp), routeCache.localPort);
             msg.RemoteAddr = new IPEndPoint(getValidIP(RWConfig.cpkg.P2PServIP), 6769);
-            msg.cmd = (byte)cmd;
+            msg.cmd = cmd;
             msg.PackageNo = Msg.GetPackageNo();
             msg.IsRequireReceive = true;
             msg.LocalID = routeCache.HardWareID;
@@ -1905,7 +1905,7 @@ namespace BRANELOR.UDP
                     return false;
                 msg.HostAddr = new IPEndPoint(getValidIP(routeCache.localIp), routeCache.localPort);
                 msg.RemoteAddr = new IPEndPoint(getValidIP(routeCache.DestIp), routeCache.DestlPort);
-                msg.cmd = (byte)cmd;
+                msg.cmd = cmd;
                 msg.PipeNo = routeCache.PipeNo;
                 msg.PackageNo = Msg.GetPackageNo();
                 msg.IsRequireReceive = true;
@@ -1924,7 +1924,7 @@ namespace BRANELOR.UDP
                     return false;
                 msg.HostAddr = new IPEndPoint(getValidIP(routeCache.localIp), routeCache.localPort);
                 msg.RemoteAddr = new IPEndPoint(getValidIP(routeCache.turnIp), routeCache.turnPort);
-                msg.cmd = (byte)cmd;
+                msg.cmd = cmd;
                 msg.PipeNo = routeCache.PipeNo;
                 msg.PackageNo = Msg.GetPackageNo();
                 msg.IsRequireReceive = true;
