@@ -150,7 +150,6 @@ namespace BRANELOR
         /// </summary>
         private int GetCurrentSpeakerVolume()
         {
-            int f = 0;
             nModel = 1;
             MMDeviceEnumerator MmDeviceEnumerator = new MMDeviceEnumerator();
             device = MmDeviceEnumerator.GetDefaultAudioEndpoint(NAudio.CoreAudioApi.DataFlow.Render, NAudio.CoreAudioApi.Role.Multimedia);
@@ -167,7 +166,7 @@ namespace BRANELOR
             outputFilename = GetFileName();
             writer = new WaveFileWriter(Path.Combine(outputFolder, outputFilename), captureDevice.WaveFormat);
             captureDevice.StartRecording();
-            return f;
+            return 0;
         }
 
         /// <summary>
@@ -176,7 +175,6 @@ namespace BRANELOR
         /// </summary>
         private int GetCurrentMicVolume()
         {
-            int f = 0;
             nModel = 2;
 
             waveIn = new WaveInEvent();
@@ -186,7 +184,7 @@ namespace BRANELOR
             micProvider.MaximumCalculated += MicProvider_MaxmumCalculated;
             micwriter = new WaveFileWriter(Path.Combine(outputFolder, GetMicFileName()), waveIn.WaveFormat);
             waveIn.StartRecording();
-            return f;
+            return 0;
         }
 
         /// <summary>
@@ -673,9 +671,7 @@ namespace BRANELOR
         /// </summary>
         private double Point2PointDist(System.Drawing.Point a, System.Drawing.Point b)
         {
-            double distance = Math.Sqrt(Math.Pow(a.X - b.X, 2) + Math.Pow(a.Y - b.Y, 2));
-
-            return distance;
+            return Math.Sqrt(Math.Pow(a.X - b.X, 2) + Math.Pow(a.Y - b.Y, 2));
         }
         /// <summary>
         /// Works on a clone, so the source is unchanged. The three strided loops together cover
@@ -796,7 +792,6 @@ namespace BRANELOR
         /// </summary>
         public static string[] GetLatestFiles(string Path, int count)
         {
-            IEnumerable<string> ienum;
             string[] retVal;
             try
             {
@@ -805,8 +800,7 @@ namespace BRANELOR
                 var descendingSortedFiles = fileArray.OrderByDescending(a => a.fi.CreationTime);
                 var fileNames = descendingSortedFiles.Select(a => a.fi.FullName);
                 // Limit the result set to the count parameter
-                ienum = System.Linq.Enumerable.Take(fileNames, count);
-                retVal = ienum.ToArray();
+                retVal = fileNames.Take(count).ToArray();
             }
             catch (Exception)
             {
