@@ -555,14 +555,13 @@ namespace BRANELOR
             string sp_string = JsonConvert.SerializeObject(ma);
             sValue.Add("actions", sp_string);
             string res = HttpConnect.POST(geturl, sValue);
-            TMarketActionReturn musicDataRes;
-            musicDataRes = JsonConvert.DeserializeObject<TMarketActionReturn>(res);
-            if (musicDataRes.flag.Equals(1))
+            TMarketActionReturn actionsRes = JsonConvert.DeserializeObject<TMarketActionReturn>(res);
+            if (actionsRes.flag.Equals(1))
             {
                 label_userpriv.Text = "享有权利：音频录制";
-                for (int i = 0; i < musicDataRes.data.Length; i++)
+                for (int i = 0; i < actionsRes.data.Length; i++)
                 {
-                    label_userpriv.Text = label_userpriv.Text + "、" + musicDataRes.data[i].market_name;
+                    label_userpriv.Text = label_userpriv.Text + "、" + actionsRes.data[i].market_name;
                   
                 }
             }
@@ -588,24 +587,23 @@ namespace BRANELOR
             string sp_string = JsonConvert.SerializeObject(makeMarket);
             sValue.Add("actions", sp_string);
             string res = HttpConnect.POST(geturl, sValue);
-            TMarketReturn musicDataRes;
-            musicDataRes = JsonConvert.DeserializeObject<TMarketReturn>(res);
-            if (musicDataRes.flag.Equals(1))
+            TMarketReturn marketsRes = JsonConvert.DeserializeObject<TMarketReturn>(res);
+            if (marketsRes.flag.Equals(1))
             {
-                for (int i = 0; i < musicDataRes.data.Length; i++)
+                for (int i = 0; i < marketsRes.data.Length; i++)
                 {
                     switch (i)
                     {
                         case 0:
-                            market1.market_name = musicDataRes.data[i].market_name;
-                            market1.moneys = musicDataRes.data[i].moneys;
-                            market1.times = musicDataRes.data[i].times;
-                            market1.dt_length = musicDataRes.data[i].dt_length;
-                            market1.pkid = musicDataRes.data[i].pkid;
-                            market1.db_type = musicDataRes.data[i].db_type;
-                            market1.db_type_name = musicDataRes.data[i].db_type_name;
-                            market1.pic_no = musicDataRes.data[i].pic_no;
-                            market1.notes = musicDataRes.data[i].notes;
+                            market1.market_name = marketsRes.data[i].market_name;
+                            market1.moneys = marketsRes.data[i].moneys;
+                            market1.times = marketsRes.data[i].times;
+                            market1.dt_length = marketsRes.data[i].dt_length;
+                            market1.pkid = marketsRes.data[i].pkid;
+                            market1.db_type = marketsRes.data[i].db_type;
+                            market1.db_type_name = marketsRes.data[i].db_type_name;
+                            market1.pic_no = marketsRes.data[i].pic_no;
+                            market1.notes = marketsRes.data[i].notes;
                             
                             pictureBoxEx_1.DrawTextEx(market1, BRANELOR.Properties.Resources.round_focus, true);
                             pictureBoxEx_1.Tag = market1.pkid;
@@ -613,15 +611,15 @@ namespace BRANELOR
                             label_money.Text = Convert.ToString(market1.moneys);
                             break;
                         case 1:
-                            market2.market_name = musicDataRes.data[i].market_name;
-                            market2.moneys = musicDataRes.data[i].moneys;
-                            market2.times = musicDataRes.data[i].times;
-                            market2.dt_length = musicDataRes.data[i].dt_length;
-                            market2.pkid = musicDataRes.data[i].pkid;
-                            market2.db_type = musicDataRes.data[i].db_type;
-                            market2.db_type_name = musicDataRes.data[i].db_type_name;
-                            market2.pic_no = musicDataRes.data[i].pic_no;
-                            market2.notes = musicDataRes.data[i].notes;
+                            market2.market_name = marketsRes.data[i].market_name;
+                            market2.moneys = marketsRes.data[i].moneys;
+                            market2.times = marketsRes.data[i].times;
+                            market2.dt_length = marketsRes.data[i].dt_length;
+                            market2.pkid = marketsRes.data[i].pkid;
+                            market2.db_type = marketsRes.data[i].db_type;
+                            market2.db_type_name = marketsRes.data[i].db_type_name;
+                            market2.pic_no = marketsRes.data[i].pic_no;
+                            market2.notes = marketsRes.data[i].notes;
                             pictureBoxEx_2.DrawTextEx(market2, BRANELOR.Properties.Resources.round_move, false);
 
                             pictureBoxEx_2.Tag = market2.pkid;
@@ -629,15 +627,15 @@ namespace BRANELOR
                             
                             break;
                         case 2:
-                            market3.market_name = musicDataRes.data[i].market_name;
-                            market3.moneys = musicDataRes.data[i].moneys;
-                            market3.times = musicDataRes.data[i].times;
-                            market3.dt_length = musicDataRes.data[i].dt_length;
-                            market3.pkid = musicDataRes.data[i].pkid;
-                            market3.db_type = musicDataRes.data[i].db_type;
-                            market3.db_type_name = musicDataRes.data[i].db_type_name;
-                            market3.pic_no = musicDataRes.data[i].pic_no;
-                            market3.notes = musicDataRes.data[i].notes;
+                            market3.market_name = marketsRes.data[i].market_name;
+                            market3.moneys = marketsRes.data[i].moneys;
+                            market3.times = marketsRes.data[i].times;
+                            market3.dt_length = marketsRes.data[i].dt_length;
+                            market3.pkid = marketsRes.data[i].pkid;
+                            market3.db_type = marketsRes.data[i].db_type;
+                            market3.db_type_name = marketsRes.data[i].db_type_name;
+                            market3.pic_no = marketsRes.data[i].pic_no;
+                            market3.notes = marketsRes.data[i].notes;
                             pictureBoxEx_3.DrawTextEx(market3, BRANELOR.Properties.Resources.round_move, false);
 
                             pictureBoxEx_3.Tag = market3.pkid;
@@ -645,15 +643,15 @@ namespace BRANELOR
                             
                             break;
                         case 3:
-                            market4.market_name = musicDataRes.data[i].market_name;
-                            market4.moneys = musicDataRes.data[i].moneys;
-                            market4.times = musicDataRes.data[i].times;
-                            market4.dt_length = musicDataRes.data[i].dt_length;
-                            market4.pkid = musicDataRes.data[i].pkid;
-                            market4.db_type = musicDataRes.data[i].db_type;
-                            market4.db_type_name = musicDataRes.data[i].db_type_name;
-                            market4.pic_no = musicDataRes.data[i].pic_no;
-                            market4.notes = musicDataRes.data[i].notes;
+                            market4.market_name = marketsRes.data[i].market_name;
+                            market4.moneys = marketsRes.data[i].moneys;
+                            market4.times = marketsRes.data[i].times;
+                            market4.dt_length = marketsRes.data[i].dt_length;
+                            market4.pkid = marketsRes.data[i].pkid;
+                            market4.db_type = marketsRes.data[i].db_type;
+                            market4.db_type_name = marketsRes.data[i].db_type_name;
+                            market4.pic_no = marketsRes.data[i].pic_no;
+                            market4.notes = marketsRes.data[i].notes;
                             pictureBoxEx_4.DrawTextEx(market4, BRANELOR.Properties.Resources.round_move, false);
 
                             pictureBoxEx_4.Tag = market4.pkid;
@@ -661,15 +659,15 @@ namespace BRANELOR
                             
                             break;
                         case 4:
-                            market5.market_name = musicDataRes.data[i].market_name;
-                            market5.moneys = musicDataRes.data[i].moneys;
-                            market5.times = musicDataRes.data[i].times;
-                            market5.dt_length = musicDataRes.data[i].dt_length;
-                            market5.pkid = musicDataRes.data[i].pkid;
-                            market5.db_type = musicDataRes.data[i].db_type;
-                            market5.db_type_name = musicDataRes.data[i].db_type_name;
-                            market5.pic_no = musicDataRes.data[i].pic_no;
-                            market5.notes = musicDataRes.data[i].notes;
+                            market5.market_name = marketsRes.data[i].market_name;
+                            market5.moneys = marketsRes.data[i].moneys;
+                            market5.times = marketsRes.data[i].times;
+                            market5.dt_length = marketsRes.data[i].dt_length;
+                            market5.pkid = marketsRes.data[i].pkid;
+                            market5.db_type = marketsRes.data[i].db_type;
+                            market5.db_type_name = marketsRes.data[i].db_type_name;
+                            market5.pic_no = marketsRes.data[i].pic_no;
+                            market5.notes = marketsRes.data[i].notes;
                             pictureBoxEx_5.DrawTextEx(market5, BRANELOR.Properties.Resources.round_move, false);
 
                             pictureBoxEx_5.Tag = market5.pkid;
@@ -677,15 +675,15 @@ namespace BRANELOR
                           
                             break;
                         case 5:
-                            market6.market_name = musicDataRes.data[i].market_name;
-                            market6.moneys = musicDataRes.data[i].moneys;
-                            market6.times = musicDataRes.data[i].times;
-                            market6.dt_length = musicDataRes.data[i].dt_length;
-                            market6.pkid = musicDataRes.data[i].pkid;
-                            market6.db_type = musicDataRes.data[i].db_type;
-                            market6.db_type_name = musicDataRes.data[i].db_type_name;
-                            market6.pic_no = musicDataRes.data[i].pic_no;
-                            market6.notes = musicDataRes.data[i].notes;
+                            market6.market_name = marketsRes.data[i].market_name;
+                            market6.moneys = marketsRes.data[i].moneys;
+                            market6.times = marketsRes.data[i].times;
+                            market6.dt_length = marketsRes.data[i].dt_length;
+                            market6.pkid = marketsRes.data[i].pkid;
+                            market6.db_type = marketsRes.data[i].db_type;
+                            market6.db_type_name = marketsRes.data[i].db_type_name;
+                            market6.pic_no = marketsRes.data[i].pic_no;
+                            market6.notes = marketsRes.data[i].notes;
                             pictureBoxEx_6.DrawTextEx(market6, BRANELOR.Properties.Resources.round_move, false);
 
                             pictureBoxEx_6.Tag = market6.pkid;
