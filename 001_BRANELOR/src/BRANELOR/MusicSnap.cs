@@ -81,7 +81,7 @@ namespace BRANELOR
         /// Counts peak readings gathered in lastPeak; DrawOscillogram draws only on the call after
         /// five readings.
         /// </summary>
-        private int x = 0;
+        private int peakCount = 0;
         private float[] lastPeak = new float[5];
         /// <summary>
         /// Column from which the next draw pass starts, kept one behind currPosition so each pass
@@ -143,12 +143,11 @@ namespace BRANELOR
         }
 
         /// <summary>
-        /// Despite its name, starts a loopback recording of the default multimedia output device
-        /// and always returns 0. captureDevice must be assigned before GetFileName runs, since the
-        /// name is built from its WaveFormat, and outputFolder must be non-empty because
-        /// Path.Combine throws on null.
+        /// Starts a loopback recording of the default multimedia output device and always returns
+        /// 0. captureDevice must be assigned before GetFileName runs, since the name is built from
+        /// its WaveFormat, and outputFolder must be non-empty because Path.Combine throws on null.
         /// </summary>
-        private int GetCurrentSpeakerVolume()
+        private int StartLoopbackRecording()
         {
             nModel = 1;
             MMDeviceEnumerator MmDeviceEnumerator = new MMDeviceEnumerator();
@@ -173,7 +172,7 @@ namespace BRANELOR
         /// Starts a WaveInEvent recording from the default input device and always returns 0;
         /// waveIn is created first because GetMicFileName reads its WaveFormat.
         /// </summary>
-        private int GetCurrentMicVolume()
+        private int StartMicRecording()
         {
             nModel = 2;
 
@@ -331,12 +330,12 @@ namespace BRANELOR
         private string GetFileName()
         {
             string leadfix = "录";
-            string Tempo = string.Format("{0}kHz", captureDevice.WaveFormat.SampleRate / 1000);
+            string Rate = string.Format("{0}kHz", captureDevice.WaveFormat.SampleRate / 1000);
             string Channel = (captureDevice.WaveFormat.Channels == 1 ? "单声道" : "立体声");
 
-            mp3FileName = string.Format("{0}mp3 {1} {2} {3:yyy-MM-dd HH-mm-ss}.mp3", leadfix, Tempo, Channel, DateTime.Now);
+            mp3FileName = string.Format("{0}mp3 {1} {2} {3:yyy-MM-dd HH-mm-ss}.mp3", leadfix, Rate, Channel, DateTime.Now);
 
-            return string.Format("{0}{1}{2}{3:yyyMMdd HH-mm-ss}.wav", leadfix, Tempo, Channel, DateTime.Now);
+            return string.Format("{0}{1}{2}{3:yyyMMdd HH-mm-ss}.wav", leadfix, Rate, Channel, DateTime.Now);
         }
         /// <summary>
         /// Same naming scheme as GetFileName with a microphone prefix, taking its rate and channels
@@ -345,12 +344,12 @@ namespace BRANELOR
         private string GetMicFileName()
         {
             string leadfix = "麦克风";
-            string Tempo = string.Format("{0}kHz", waveIn.WaveFormat.SampleRate / 1000);
+            string Rate = string.Format("{0}kHz", waveIn.WaveFormat.SampleRate / 1000);
             string Channel = (waveIn.WaveFormat.Channels == 1 ? "单声道" : "立体声");
 
-            mp3FileName = string.Format("{0}mp3 {1} {2} {3:yyy-MM-dd HH-mm-ss}.mp3", leadfix, Tempo, Channel, DateTime.Now);
+            mp3FileName = string.Format("{0}mp3 {1} {2} {3:yyy-MM-dd HH-mm-ss}.mp3", leadfix, Rate, Channel, DateTime.Now);
 
-            return string.Format("{0}{1}{2}{3:yyyMMdd HH-mm-ss}.wav", leadfix, Tempo, Channel, DateTime.Now);
+            return string.Format("{0}{1}{2}{3:yyyMMdd HH-mm-ss}.wav", leadfix, Rate, Channel, DateTime.Now);
         }
 
        
@@ -390,7 +389,7 @@ namespace BRANELOR
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            GetCurrentSpeakerVolume();
+            StartLoopbackRecording();
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -407,13 +406,13 @@ namespace BRANELOR
         private void DrawOscillogram()
         {
             float fMax = GetVoicePeakValue();
-            if (x < 5)
+            if (peakCount < 5)
             {
-                lastPeak[x++] = fMax;
+                lastPeak[peakCount++] = fMax;
             }
             else
             {
-                x = 0;
+                peakCount = 0;
                 for (int i = 0; i < 5; i++)
                 {
                     if (fMax < lastPeak[i]) fMax = lastPeak[i];
@@ -569,7 +568,7 @@ namespace BRANELOR
             }
             else
             {
-                GetCurrentSpeakerVolume();
+                StartLoopbackRecording();
                 TimeCount = 0;
                 timer1.Start();
                 // Set after capture starts, so provider events raised before this point draw
@@ -704,7 +703,7 @@ namespace BRANELOR
             }
             else
             {
-                GetCurrentMicVolume();
+                StartMicRecording();
                 TimeCount = 0;
                 timer1.Start();
                 bRunRecord = true;
