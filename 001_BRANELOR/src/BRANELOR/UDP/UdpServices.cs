@@ -79,7 +79,7 @@ namespace BRANELOR.UDP
 
         protected REQMessage rEQMessage;
 
-        private DataPackage objj;
+        private DataPackage natPkg;
 
         private static NAT_TYPE natType;
 
@@ -633,12 +633,12 @@ namespace BRANELOR.UDP
 
         public void NATRouteIpPort(byte step)
         {
-            objj.PacketType = 0x05;
-            objj.AskType = 0x00;
-            objj.ID = RWConfig.cpkg.ID;
-            objj.SeqCode = GetCurrNATCode();
-            objj.cmdId = step;
-            objj.nLen = 0x0000;
+            natPkg.PacketType = 0x05;
+            natPkg.AskType = 0x00;
+            natPkg.ID = RWConfig.cpkg.ID;
+            natPkg.SeqCode = GetCurrNATCode();
+            natPkg.cmdId = step;
+            natPkg.nLen = 0x0000;
            
             switch (step)
             {
@@ -658,8 +658,8 @@ namespace BRANELOR.UDP
                     break;
             }
             rEQMessage.cycles = 0x00;
-            rEQMessage.cmdId = objj.cmdId;
-            rEQMessage.SeqCode = objj.SeqCode;
+            rEQMessage.cmdId = natPkg.cmdId;
+            rEQMessage.SeqCode = natPkg.SeqCode;
         }
 
         private bool IsNatRemoteBack(byte step)
@@ -673,7 +673,7 @@ namespace BRANELOR.UDP
                         Thread.Sleep(300);
                         if (rEQMessage.cycles == 0x0A)
                             return false;
-                        SendNATMsg(objj);
+                        SendNATMsg(natPkg);
                     }
                     break;
                 case 0x02:
@@ -683,7 +683,7 @@ namespace BRANELOR.UDP
                         Thread.Sleep(300);
                         if (rEQMessage.cycles == 0x0A)
                             return false;
-                        SendNATMsg(objj);
+                        SendNATMsg(natPkg);
                     }
                     break;
                 case 0x03:
@@ -693,7 +693,7 @@ namespace BRANELOR.UDP
                         Thread.Sleep(300);
                         if (rEQMessage.cycles == 0x0A)
                             return false;
-                        SendAnotherMsg(objj);
+                        SendAnotherMsg(natPkg);
                     }
                     break;
                 case 0x04:
@@ -703,7 +703,7 @@ namespace BRANELOR.UDP
                         Thread.Sleep(300);
                         if (rEQMessage.cycles == 0x0A)
                             return false;
-                        SendAnotherMsg(objj);
+                        SendAnotherMsg(natPkg);
                     }
                     break;
             }
@@ -715,7 +715,7 @@ namespace BRANELOR.UDP
         {
             //第一步
             NATRouteIpPort(1);
-            SendNATMsg(objj);
+            SendNATMsg(natPkg);
             //是否有返回
             if (!IsNatRemoteBack(0x01))
             {
@@ -731,13 +731,13 @@ namespace BRANELOR.UDP
 
             //第二步
             NATRouteIpPort(2);
-            SendNATMsg(objj);
+            SendNATMsg(natPkg);
             if (IsNatRemoteBack(0x02))
                 natType = NAT_TYPE.full_con_nat;
             else//第三步
             {
                 NATRouteIpPort(3);
-                SendAnotherMsg(objj);
+                SendAnotherMsg(natPkg);
                 if (IsNatRemoteBack(0x03))
                 {
                     if (rEQMessage.AnotherPort != rEQMessage.routePort)
@@ -753,7 +753,7 @@ namespace BRANELOR.UDP
                 }
                 //第四步
                 NATRouteIpPort(4);
-                SendAnotherMsg(objj);
+                SendAnotherMsg(natPkg);
                 if (!IsNatRemoteBack(0x04))
                     natType = NAT_TYPE.port_restricted_con_nat;
                 else
@@ -866,7 +866,7 @@ namespace BRANELOR.UDP
         }
 
 
-        private void UpdateMsgTextBox(DataPackage obj, IPEndPoint remote)
+        private void HandleSTSPacket(DataPackage obj, IPEndPoint remote)
         {
             obj.data = obj.data.TrimEnd('\0');
             OnlineFlag = 1;
@@ -1211,7 +1211,7 @@ namespace BRANELOR.UDP
             Array.Clear(arr, 0, 10240);
             Array.Copy(e.Data, 40, arr, 0, obj.nLen);
             obj.data = Encoding.GetEncoding("GBK").GetString(arr);
-            UpdateMsgTextBox(obj, e.RemoteIP);
+            HandleSTSPacket(obj, e.RemoteIP);
         }
 
 
