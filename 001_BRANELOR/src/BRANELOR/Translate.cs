@@ -157,12 +157,12 @@ namespace BRANELOR
                         pn_site = 4;
                     }
                     //对选择区域部分进行截屏
-                    Image baseImage1 = new Bitmap(myRectangle.Width, myRectangle.Height);
-                    Graphics MainPainter1 = Graphics.FromImage(baseImage1);
-                    MainPainter1.DrawImage(baseImage, 0, 0, myRectangle.Rect, GraphicsUnit.Pixel);
+                    Image image = new Bitmap(myRectangle.Width, myRectangle.Height);
+                    Graphics g = Graphics.FromImage(image);
+                    g.DrawImage(baseImage, 0, 0, myRectangle.Rect, GraphicsUnit.Pixel);
                     
                     //调用百度的OCR组件，将截图转化成文字
-                    richTextBox_cut.Text = Baidud.exece(baseImage1);
+                    richTextBox_cut.Text = Baidud.exece(image);
 
                     //设置选择区域线条的颜色为背景色，即不可见，从而只显示翻译信息
                     myRectangle.Draw(BackColor);
