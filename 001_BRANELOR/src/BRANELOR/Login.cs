@@ -287,9 +287,9 @@ namespace BRANELOR
 
             Dictionary<String, String> param = new Dictionary<String, String>();
 
-            string jsonCaptchaIn = Newtonsoft.Json.JsonConvert.SerializeObject(member);
+            string jsonMember = Newtonsoft.Json.JsonConvert.SerializeObject(member);
 
-            param.Add("actions", jsonCaptchaIn);
+            param.Add("actions", jsonMember);
 
             string result = HttpConnect.POST(url_, param);
 
@@ -442,15 +442,15 @@ namespace BRANELOR
             // array, the catch re-reads the same text as TPubReturn.
             try
             {
-                TMemberReturn returnMemver = Newtonsoft.Json.JsonConvert.DeserializeObject<TMemberReturn>(result);
+                TMemberReturn returnMember = Newtonsoft.Json.JsonConvert.DeserializeObject<TMemberReturn>(result);
 
-                if (returnMemver.flag.Equals(1))
+                if (returnMember.flag.Equals(1))
                 {
                     // Copies acct, pkid and status from the first returned member into shared
                     // static state, which other code can read after the dialog closes.
-                    PublicValue.member.acct = returnMemver.data[0].acct;
-                    PublicValue.member.pkid = returnMemver.data[0].pkid;
-                    PublicValue.member.status = returnMemver.data[0].status;
+                    PublicValue.member.acct = returnMember.data[0].acct;
+                    PublicValue.member.pkid = returnMember.data[0].pkid;
+                    PublicValue.member.status = returnMember.data[0].status;
                     // OK is set before Close so the ShowDialog caller can tell a successful login
                     // from exit.
                     DialogResult = DialogResult.OK;
