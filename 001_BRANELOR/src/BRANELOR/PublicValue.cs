@@ -225,14 +225,14 @@ namespace BRANELOR
             string result = HttpConnect.POST(url, dic);
             try
             {
-                TESoftUpdate tEQuestion = JsonConvert.DeserializeObject<TESoftUpdate>(result);
-                if (tEQuestion.flag.Equals(1))
+                TESoftUpdate tESoftUpdate = JsonConvert.DeserializeObject<TESoftUpdate>(result);
+                if (tESoftUpdate.flag.Equals(1))
                 {
-                    UpdateTime = tEQuestion.data[0].UpdateTime;
+                    UpdateTime = tESoftUpdate.data[0].UpdateTime;
                     WriteXML(Dir, UpdateTime);
-                    for (int i = 0; i < tEQuestion.data[0].arrItems.Length; i++)
+                    for (int i = 0; i < tESoftUpdate.data[0].arrItems.Length; i++)
                     {
-                        string s = tEQuestion.data[0].arrItems[i].Soft_Name;
+                        string s = tESoftUpdate.data[0].arrItems[i].Soft_Name;
                         list.Add(s);
                     }
                 }
