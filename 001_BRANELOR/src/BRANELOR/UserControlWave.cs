@@ -115,8 +115,8 @@ namespace BRANELOR
 
             standardSettings = new StandardWaveFormRendererSettings { Name = "Standard" };
             var soundCloudOriginalSettings = new SoundCloudOriginalSettings { Name = "SoundCloud Original" };
-            var soundCloudBlockDarkWaveFormSettings = new SoundCloudBlockWaveFormSettings(Color.FromArgb(102, 102, 102), Color.FromArgb(103, 103, 103), Color.FromArgb(179, 179, 179), Color.FromArgb(218, 218, 218)) { Name = "SoundCloud Light Blocks"  };
-            var soundCloudBlockLightWaveFormSettings = new SoundCloudBlockWaveFormSettings(Color.FromArgb(52, 52, 52), Color.FromArgb(55, 55, 55), Color.FromArgb(154, 154, 154), Color.FromArgb(204, 204, 204)) { Name = "SoundCloud Darker Blocks" };
+            var soundCloudBlockLightWaveFormSettings = new SoundCloudBlockWaveFormSettings(Color.FromArgb(102, 102, 102), Color.FromArgb(103, 103, 103), Color.FromArgb(179, 179, 179), Color.FromArgb(218, 218, 218)) { Name = "SoundCloud Light Blocks"  };
+            var soundCloudBlockDarkWaveFormSettings = new SoundCloudBlockWaveFormSettings(Color.FromArgb(52, 52, 52), Color.FromArgb(55, 55, 55), Color.FromArgb(154, 154, 154), Color.FromArgb(204, 204, 204)) { Name = "SoundCloud Darker Blocks" };
             var soundCloudOrangeBlocksWaveFormSettings = new SoundCloudBlockWaveFormSettings(Color.FromArgb(255, 76, 0), Color.FromArgb(255, 52, 2), Color.FromArgb(255, 171, 141), Color.FromArgb(255, 213, 199)) { Name = "SoundCloud Orange Blocks" };
             var customSoundCloudBlockWaveFormSettings1 = new SoundCloudBlockWaveFormSettings(Color.FromArgb(196, 197, 53, 0), Color.FromArgb(64, 83, 22, 3), Color.FromArgb(196, 79, 26, 0), Color.FromArgb(64, 79, 79, 79))
             {
@@ -143,8 +143,8 @@ namespace BRANELOR
                 {
                     standardSettings,
                     soundCloudOriginalSettings,
-                    soundCloudBlockDarkWaveFormSettings,
                     soundCloudBlockLightWaveFormSettings,
+                    soundCloudBlockDarkWaveFormSettings,
                     soundCloudOrangeBlocksWaveFormSettings,
                     customSoundCloudBlockWaveFormSettings1,
                     customSoundCloudBlockWaveFormSettings2
