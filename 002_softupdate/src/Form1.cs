@@ -65,8 +65,8 @@ namespace softupdate
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(xmlPath);
-            XmlNodeList roles = xmlDoc.SelectSingleNode("AutoUpdater/UpdateInfo").ChildNodes;
-            foreach (XmlNode childrenNode in roles)
+            XmlNodeList nodes = xmlDoc.SelectSingleNode("AutoUpdater/UpdateInfo").ChildNodes;
+            foreach (XmlNode childrenNode in nodes)
             {
                 XmlElement element = (XmlElement)childrenNode;
                 if (element.Name == "UpdateTime")
@@ -77,7 +77,7 @@ namespace softupdate
             }
             if (haveMySelf)
             {
-                foreach (XmlNode childrenNode in roles)
+                foreach (XmlNode childrenNode in nodes)
                 {
                     XmlElement element = (XmlElement)childrenNode;
                     if (element.Name == "UpdateSoft")
